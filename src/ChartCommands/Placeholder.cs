@@ -1,0 +1,115 @@
+namespace ChartCommands
+{
+	using System.Collections;
+	using System.IO;
+	using Dundas.Charting.WinControl;
+	using Dundas.Charting.WinControl.Chart3D;
+	using Dundas.Charting.WinControl.Data;
+	using Dundas.Charting.WinControl.Data.Formulas;
+	using Dundas.Charting.WinControl.UI;
+	using Dundas.Charting.WinControl.UI.ImageEditor;
+	using Dundas.Charting.WinControl.Utilities;
+
+	internal partial class Placeholder
+	{
+		internal static object ReadProperty(object A_0, short A_1)
+		{
+			return ChartCommands.Placeholder.a(A_0, A_1, false, string.Empty, null);
+		}
+
+		internal static void ReadPropertyTo(object A_0, short A_1, string A_2, BinaryReader A_3)
+		{
+			ChartCommands.Placeholder.a(A_0, A_1, true, A_2, A_3);
+		}
+
+		internal static SerializableProperties[] PropertySetBif;
+
+		internal static SerializableProperties[] PropertySetBig;
+
+		internal static SerializableProperties[] PropertySetBih;
+
+		internal static SerializableProperties[] PropertySetD;
+
+		internal static SerializableProperties[] PropertySetE;
+
+		internal static SerializableProperties[] PropertySetF;
+
+		internal static SerializableProperties[] PropertySetG;
+
+		internal static SerializableProperties[] PropertySetH;
+
+		internal static SerializableProperties[] PropertySetI;
+
+		internal static SerializableProperties[] PropertySetJ;
+
+		internal static SerializableProperties[] PropertySetK;
+
+		internal static SerializableProperties[] PropertySetL;
+
+		internal static SerializableProperties[] PropertySetM;
+
+		internal static SerializableProperties[] PropertySetN;
+
+		internal static SerializableProperties[] PropertySetO;
+
+		internal static SerializableProperties[] PropertySetP;
+
+		internal static SerializableProperties[] PropertySetQ;
+
+		internal static SerializableProperties[] PropertySetR;
+
+		internal static SerializableProperties[] PropertySetS;
+
+		internal static SerializableProperties[] PropertySetT;
+
+		internal static SerializableProperties[] PropertySetU;
+
+		internal static SerializableProperties[] PropertySetV;
+
+		internal static SerializableProperties[] PropertySetW;
+
+		internal static SerializableProperties[] PropertySetX;
+
+		internal static SerializableProperties[] PropertySetY;
+
+		internal static SerializableProperties[] PropertySetZ;
+
+		internal static SerializableProperties[] PropertySetUpperA;
+
+		internal static SerializableProperties[] PropertySetUpperB;
+
+		internal static SerializableProperties[] PropertySetUpperC;
+
+		internal static SerializableProperties[] PropertySetUpperD;
+
+		internal static SerializableProperties[] PropertySetUpperE;
+
+		internal static SerializableProperties[] PropertySetUpperF;
+
+		internal static SerializableProperties[] PropertySetUpperG;
+
+		internal static SerializableProperties[] PropertySetUpperH;
+
+		internal static SerializableProperties[] PropertySetUpperI;
+
+		internal static SerializableProperties[] PropertySetUpperJ;
+
+		internal static SerializableProperties[] PropertySetUpperK;
+
+		internal static SerializableProperties[] PropertySetUpperL;
+
+		internal static SerializableProperties[] PropertySetUpperM;
+
+		internal static SerializableProperties[] PropertySetUpperN;
+
+		internal static SerializableProperties[] PropertySetUpperO;
+
+		internal static SerializableProperties[] PropertySetUpperP;
+
+		internal static SerializableProperties[] PropertySetUpperQ;
+
+		internal static SerializableProperties[] PropertySetUpperR;
+
+		internal static Hashtable LoadedPropertyCache;
+	}
+}
