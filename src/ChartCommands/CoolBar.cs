@@ -321,7 +321,7 @@ namespace ChartCommands
 
 		// Add a tool bar item
 		[DescriptionAttribute("Adds a cool bar item.")]
-		public int AddItem(CoolBarItem item)
+		public int Add(CoolBarItem item)
 		{
 			// Goes through List, so OnInsert and OnInsertComplete run, attaching the control and
 			// refreshing layout; returns the new index.
@@ -329,19 +329,19 @@ namespace ChartCommands
 		}
 		// Insert cool bar item
 		[DescriptionAttribute("Inserts a cool bar item.")]
-		public void InsertItem(int pos, CoolBarItem item)
+		public void Insert(int pos, CoolBarItem item)
 		{
 			List.Insert(pos, item);
 		}
 		// Remove cool bar item
 		[DescriptionAttribute("Removes a cool bar item.")]
-		public void RemoveItem(CoolBarItem item)
+		public void Remove(CoolBarItem item)
 		{
 			List.Remove(item);
 		}
 		// Get item index
 		[DescriptionAttribute("Returns the index of a cool bar item.")]
-		public int IndexOfItem(CoolBarItem item)
+		public int IndexOf(CoolBarItem item)
 		{
 			return List.IndexOf(item);
 		}
@@ -357,7 +357,7 @@ namespace ChartCommands
 		protected override void OnInsert(int index, Object item)
 		{
 			// Before the element is stored, the item gets its owner, its control joins the bar's
-			// Controls, and its tooltip text is taken from GetClickStyle. A null item is stored
+			// Controls, and its tooltip text is taken from GetToolTip. A null item is stored
 			// without any attaching.
 			CoolBarItem p = item as CoolBarItem;
 			if(p != null)
@@ -369,7 +369,7 @@ namespace ChartCommands
 				GetOwner().Controls.Add(p.Control);
 
 				// Set tooltip
-				GetOwner().GetToolTip().SetToolTip(p.Control, p.GetClickStyle());
+				GetOwner().GetToolTip().SetToolTip(p.Control, p.GetToolTip());
 			}
 			// Mark changes
 			base.OnInsert(index, item);
@@ -412,7 +412,7 @@ namespace ChartCommands
 				GetOwner().Controls.Add(p.Control);
 
 				// Set tooltip
-				GetOwner().GetToolTip().SetToolTip(p.Control, p.GetClickStyle());
+				GetOwner().GetToolTip().SetToolTip(p.Control, p.GetToolTip());
 			}
 			// Mark changes
 			base.OnSet(index, oldItem, newItem);

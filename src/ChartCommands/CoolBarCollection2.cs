@@ -66,7 +66,7 @@ namespace ChartCommands
         /// Add a cool bar
         /// </summary>
         [Description("Add a cool bar")]
-        public int AddCoolBar( CoolBar coolBar )
+        public int Add( CoolBar coolBar )
         {
             // Returns the list index; CollectionBase rejects null with ArgumentNullException
             // before OnInsert runs.

@@ -64,9 +64,7 @@ namespace ChartCommands
         /// </summary>
         public CoolBar GetCoolBar()
         {
-            // The cast makes the call bind to the base CoolBarItem member that returns a CoolBar,
-            // not to the void method of the same name declared on CoolBarComboBoxItem.
-            return ((CoolBarItem)this.GetComboBoxItem()).GetClickStyle();
+            return ((CoolBarItem)this.GetComboBoxItem()).GetOwner();
         }
 
 		/// <summary>
@@ -116,9 +114,7 @@ namespace ChartCommands
             // ComboBox's own SelectedIndexChanged subscribers are notified either way.
             if (!this.IsPopulating())
             {
-                // Bound through the CoolBarComboBoxItem type, this call reaches the hiding method
-                // that raises the item's selected index handlers.
-                this.GetComboBoxItem().GetClickStyle();
+                this.GetComboBoxItem().RaiseSelectedIndexChanged();
             }
             base.OnSelectedIndexChanged(e);
         }

@@ -3,7 +3,7 @@
  * selection and text changes. The item owns a CoolBarComboBox created with the requested width.
  * That inner control forwards its own change notifications back here, where they reach handlers
  * kept in two private delegate fields. Sizing comes from the inner control's fixed content size.
- * Layout is either handed to the object returned by the base GetClickStyle or applied directly to
+ * Layout is either handed to the owning cool bar (GetOwner) or applied directly to
  * the combo.
  */
 using System;
@@ -78,14 +78,11 @@ namespace ChartCommands
         [Description("Recalculate the layout of the combo box contents")]
         public override void RecalcLayout()
 		{
-			// The base qualifier is required because this class hides GetClickStyle with a void
-			// method that raises the selected index notification; an unqualified call here would
-			// fire handlers instead of reaching the base member. When the base member returns
-			// non-null, layout is delegated to it; otherwise the combo is resized to its own
-			// content size.
-			if(base.GetClickStyle() != null)
+			// When the item has an owning bar, layout is delegated to it; otherwise the combo is
+			// resized to its own content size.
+			if(base.GetOwner() != null)
 			{
-				base.GetClickStyle().RefreshLayout();
+				base.GetOwner().RefreshLayout();
 			}
 			else
 			{
@@ -125,11 +122,9 @@ namespace ChartCommands
         /// Raises the SelectedIndexChanged event
         /// </summary>
         [Description("Raises the SelectedIndexChanged event")]
-        public new void GetClickStyle()
+        public void RaiseSelectedIndexChanged()
         {
-            // Hides the base GetClickStyle, so any call made through a CoolBarComboBoxItem
-            // reference lands here and notifies selection handlers, while a call through a
-            // CoolBarItem reference still reaches the base member.
+            // Called by the inner combo box when its selection changes while it is not populating.
             this.OnSelectedIndexChanged(EventArgs.Empty);
         }
 

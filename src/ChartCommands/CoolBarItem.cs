@@ -254,7 +254,7 @@ namespace ChartCommands
 
             if (GetOwner() != null)
             {
-                GetOwner().RecalcLayout();
+                GetOwner().RefreshLayout();
             }
             else
             {
@@ -313,7 +313,7 @@ namespace ChartCommands
             Rectangle rect;
 
             rect = ClientRectangle;
-            if (!GetOwner().HasGradients())
+            if (!GetOwner().GetNeedsRedraw())
             {
                 using (System.Drawing.Brush forceFilledBrush = new SolidBrush(BackColor))
                 {
@@ -323,8 +323,8 @@ namespace ChartCommands
             else
             {
                 using (Drawing.Brush newBrush = new Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, 16, rect.Height),
-                                                 ColorShade.Adjust(BackColor, 1.3),
-                                                 ColorShade.Adjust(BackColor, 0.5),
+                                                 ColorBuilder.ScaleColor(BackColor, 1.3),
+                                                 ColorBuilder.ScaleColor(BackColor, 0.5),
                                                  90))
                     e.Graphics.FillRectangle(newBrush, rect);
             }
@@ -552,7 +552,7 @@ namespace ChartCommands
         {
             if (GetOwner() != null)
             {
-                GetOwner().RecalcLayout();
+                GetOwner().RefreshLayout();
             }
             else
             {
@@ -715,7 +715,7 @@ namespace ChartCommands
             if (GetButtonStyle() == Dundas.Charting.WinControl.ToolBox.CoolBarButtonStyle.DropDown ||
                  GetButtonStyle() == Dundas.Charting.WinControl.ToolBox.CoolBarButtonStyle.DropButton)
             {
-                imageDrop = ImageLoader.LoadImage(StringDecoder.Decode("ᒭᓛᓘᓙᒭᓘᓠᓗ"));
+                imageDrop = LoadEmbeddedImage(StringDecoder.Decode("ᒭᓛᓘᓙᒭᓘᓠᓗ"));
             }
 
             SetStyle(ControlStyles.ResizeRedraw, true);
@@ -824,7 +824,7 @@ namespace ChartCommands
         public void SetShowText(System.Boolean value)
         {
             showText = value;
-            if (GetCoolBar() != null) GetCoolBar().RecalcLayout();
+            if (GetCoolBar() != null) GetCoolBar().RefreshLayout();
         }
 
         /// <summary>
@@ -841,7 +841,7 @@ namespace ChartCommands
         public void SetShowImage(System.Boolean value)
         {
             showImage = value;
-            if (GetCoolBar() != null) GetCoolBar().RecalcLayout();
+            if (GetCoolBar() != null) GetCoolBar().RefreshLayout();
         }
 
         /// <summary>
@@ -863,7 +863,7 @@ namespace ChartCommands
             {
                 if (imageDrop == null)
                 {
-                    imageDrop = ImageLoader.LoadImage(StringDecoder.Decode("ᒭᓛᓘᓙᒭᓘᓠᓗ"));
+                    imageDrop = LoadEmbeddedImage(StringDecoder.Decode("ᒭᓛᓘᓙᒭᓘᓠᓗ"));
                 }
             }
             else
@@ -875,7 +875,7 @@ namespace ChartCommands
                     imageDrop = null;
                 }
             }
-            if (GetCoolBar() != null) GetCoolBar().RecalcLayout();
+            if (GetCoolBar() != null) GetCoolBar().RefreshLayout();
         }
 
         /// <summary>
@@ -884,6 +884,51 @@ namespace ChartCommands
         public System.Boolean IsDropZoneHit()
         {
             return fromMouseMove;
+        }
+
+        /// <summary>
+        /// The size the button needs, measured as OnPaint lays it out: a 3-pixel margin, the image,
+        /// the text, the drop arrow and a 3-pixel margin. For DropButton the drop zone is the part
+        /// from the divider line to the right edge.
+        /// </summary>
+        public Drawing.Size RecalcSize()
+        {
+            ImageList images = (GetCoolBar() != null) ? GetCoolBar().GetImageList() : null;
+            int width = 3;
+            int height = 0;
+            if (showImage && images != null)
+            {
+                width += images.ImageSize.Width + 1;
+                height = images.ImageSize.Height;
+            }
+            if (showText)
+            {
+                using (Drawing.Graphics g = CreateGraphics())
+                using (Drawing.StringFormat format = new Drawing.StringFormat(Drawing.StringFormatFlags.MeasureTrailingSpaces | Drawing.StringFormatFlags.FitBlackBox))
+                {
+                    Drawing.Size textSize = g.MeasureString(Text, Font, new PointF(0, 0), format).ToSize();
+                    width += textSize.Width;
+                    height = Math.Max(height, textSize.Height);
+                }
+            }
+            int dropLeft = width;
+            if (buttonStyle == Dundas.Charting.WinControl.ToolBox.CoolBarButtonStyle.DropDown) width += 1 + imageDrop.Width;
+            if (buttonStyle == Dundas.Charting.WinControl.ToolBox.CoolBarButtonStyle.DropButton) width += 3 + imageDrop.Width;
+            Drawing.Size size = new Drawing.Size(width + 3, height + 6);
+            dropButtonRect = (buttonStyle == Dundas.Charting.WinControl.ToolBox.CoolBarButtonStyle.DropButton) ?
+                new Drawing.Rectangle(dropLeft, 0, size.Width - dropLeft, size.Height) : Drawing.Rectangle.Empty;
+            return size;
+        }
+
+        /// <summary>
+        /// Loads the drop arrow from the assembly under the name CoolBarImageHelper.LoadEmbeddedImage
+        /// builds; the calls go to that helper once ChartUI, its anchor type, is in the build.
+        /// </summary>
+        private static Drawing.Image LoadEmbeddedImage(string idbName)
+        {
+            Drawing.Bitmap image = new Drawing.Bitmap(typeof(CoolBarButtonControl).Assembly.GetManifestResourceStream("Dundas.Charting.WinControl.coolbar." + idbName + ".bmp"));
+            image.MakeTransparent(Drawing.Color.Magenta);
+            return image;
         }
 
         # region Button Paint Support Members
@@ -898,7 +943,7 @@ namespace ChartCommands
             fromMouseMove = false;
             Rectangle rect;
             rect = ClientRectangle;
-            if (!GetCoolBar().HasGradients())
+            if (!GetCoolBar().GetNeedsRedraw())
             {
                 using (System.Drawing.Brush forceFilledBrush = new SolidBrush(BackColor))
                 {
@@ -908,8 +953,8 @@ namespace ChartCommands
             else
             {
                 using (Drawing.Brush newBrush = new Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, 16, rect.Height),
-                                                 ColorShade.Adjust(BackColor, 1.3),
-                                                 ColorShade.Adjust(BackColor, 0.5),
+                                                 ColorBuilder.ScaleColor(BackColor, 1.3),
+                                                 ColorBuilder.ScaleColor(BackColor, 0.5),
                                                  90)) e.Graphics.FillRectangle(newBrush, rect);
             }
             if (Enabled == true)

@@ -1,7 +1,7 @@
 /*
  * Provides a cool bar item that shows a thin vertical divider. The item owns a
  * CoolBarSeparatorControl and reports that control's fixed size. It lays out either through the
- * object its inherited GetClickStyle returns or by sizing the control directly.
+ * cool bar that owns it (GetOwner) or by sizing the control directly.
  */
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -30,7 +30,7 @@ namespace ChartCommands
         public CoolBarSeparator()
 		{
 			// The control keeps a reference back to this item so it can reach the item's
-			// GetClickStyle when painting.
+			// owning bar when painting.
 			this.sep = new CoolBarSeparatorControl(this);
 		}
 
@@ -63,12 +63,11 @@ namespace ChartCommands
         [Description("Recalculate the layout of the contents")]
         public override void RecalcLayout()
 		{
-			// Unlike the combo box item, this class does not hide GetClickStyle, so the
-			// unqualified call reaches the inherited member. When that member returns non-null,
-			// layout is left to it; otherwise the divider takes its own 5 by 16 size.
-			if (this.GetClickStyle() != null)
+			// When the item has an owning bar, layout is left to it; otherwise the divider takes
+			// its own 5 by 16 size.
+			if (this.GetOwner() != null)
             {
-                this.GetClickStyle().RefreshLayout();
+                this.GetOwner().RefreshLayout();
             }
 			else
 			{

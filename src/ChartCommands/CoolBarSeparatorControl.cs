@@ -1,7 +1,7 @@
 /*
  * Draws the divider for a CoolBarSeparator as a background fill followed by a dark vertical line
- * through the middle. The fill used depends on the GetNeedsRedraw result of the object the item's
- * GetClickStyle returns, so painting reads that state on every repaint.
+ * through the middle. The fill used depends on the GetNeedsRedraw result of the bar that owns the
+ * item, so painting reads that state on every repaint.
  */
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -46,7 +46,7 @@ namespace ChartCommands
 		/// </summary>
 		public CoolBar GetCoolBar()
         {
-			return this.GetSeparator().GetClickStyle();
+			return this.GetSeparator().GetOwner();
         }
 
 		/// <summary>
@@ -80,7 +80,7 @@ namespace ChartCommands
 			// When the flag is false, the background is a plain BackColor fill; otherwise it is a
 			// vertical gradient from BackColor scaled by 1.3 at the top to BackColor scaled by 0.5
 			// at the bottom.
-			if (!this.coolBarItem.GetClickStyle().GetNeedsRedraw())
+			if (!this.coolBarItem.GetOwner().GetNeedsRedraw())
 			{
 				using (Brush b = new SolidBrush(this.BackColor))
 				{

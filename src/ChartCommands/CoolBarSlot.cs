@@ -282,6 +282,7 @@ namespace ChartCommands
         [Description("Handle the resize event to layout the contents")]
         protected override void  OnResize(System.EventArgs e)
 		{
+            base.OnResize(e);
             // When docked, layout comes from the dock, which sets this slot's Bounds itself; only
             // an undocked slot reacts to its own resize.
             if (this.GetDock() == null)

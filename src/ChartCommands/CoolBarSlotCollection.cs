@@ -71,7 +71,7 @@ namespace ChartCommands
         /// Adds a cool bar slot to the collection
         /// </summary>
         [Description("Adds a cool bar slot to the collection")]
-        public int AddSlot( CoolBarSlot slot )
+        public int Add( CoolBarSlot slot )
         {
             // Returns the new slot's index; CollectionBase rejects a null slot with
             // ArgumentNullException before any hook runs.

@@ -2,7 +2,7 @@
  * Wraps a fixed-width text box control as a cool bar item and republishes the control's text edits
  * as the item's own TextChanged event. The item creates its CoolBarTextBoxControl once and exposes
  * it through Control. Its size comes from that control's stored width and height. Layout goes to
- * the base GetClickStyle result when that is not null. The control calls the hiding GetClickStyle
+ * the owning cool bar (GetOwner) when that is not null. The control calls RaiseTextChanged
  * below on each edit made while not populating, and that call raises TextChanged with the item as
  * sender.
  */
@@ -76,12 +76,11 @@ namespace ChartCommands
         [DescriptionAttribute("Recalculate the layout of the text box contents.")]
         public override void RecalcLayout()
         {
-            // When the base GetClickStyle returns an object, that object refreshes the layout and
-            // this item does not resize itself. Only when it is null does the control get its
-            // stored size.
-            if (base.GetClickStyle() != null)
+            // When the item has an owning bar, the bar refreshes the layout and this item does not
+            // resize itself. Only when it is null does the control get its stored size.
+            if (base.GetOwner() != null)
             {
-                base.GetClickStyle().RefreshLayout();
+                base.GetOwner().RefreshLayout();
                 return;
             }
 
@@ -119,11 +118,8 @@ namespace ChartCommands
 		/// Raises the TextChanged event
 		/// </summary>
 		[DescriptionAttribute("Raises the TextChanged event.")]
-		public new void GetClickStyle()
+		public void RaiseTextChanged()
 		{
-			// Declared with new, so it hides the base GetClickStyle. A call through a CoolBarItem
-			// reference reaches the base version, while a call through a CoolBarTextBox reference
-			// reaches this one and raises TextChanged.
 			OnTextChanged(System.EventArgs.Empty);
 		}
 

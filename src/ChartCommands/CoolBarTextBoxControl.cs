@@ -73,10 +73,7 @@ namespace ChartCommands
 		/// </summary>
 		public CoolBar GetContainer()
 		{
-			// The cast is needed because the item hides GetClickStyle with a method that raises
-			// TextChanged. Only a CoolBarItem reference reaches the base version that returns the
-			// CoolBar.
-			return ((CoolBarItem) this.GetItem()).GetClickStyle();
+			return ((CoolBarItem) this.GetItem()).GetOwner();
 		}
 
 		/// <summary>
@@ -131,7 +128,7 @@ namespace ChartCommands
 			// The item's event fires before the base raises this control's own TextChanged. While
 			// populating, only the control's own event fires.
 			if (!IsPopulating())
-			    GetItem().GetClickStyle();
+			    GetItem().RaiseTextChanged();
 	
 			base.OnTextChanged(e);
 		}

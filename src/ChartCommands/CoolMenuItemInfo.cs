@@ -323,19 +323,19 @@ namespace ChartCommands
             bool bPad = false;
             // Main-menu items, and owners that do not display images, get no image pad: its width
             // stays as reset, and bPad stays false so no divider pixel is added later.
-            if (!IsMainMenu && _owner.DisplayingImage)
+            if (!IsMainMenu && _owner.DisplayingImage())
             {
                 // get the image size
                 Size size = new Size();
 
                 // if has an image list
-                if (_owner.ImageList3 != null)
+                if (_owner.ImageList3() != null)
                 {
                     // if not a checked menu or a separator
                     if ((!_menuItem.Checked) || IsSeparator)
                     {
                         // get the image size from the image list
-                        size = _owner.ImageList3.ImageSize;
+                        size = _owner.ImageList3().ImageSize;
                     }
                     else
                     {
@@ -390,7 +390,7 @@ namespace ChartCommands
             format.HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.Show;
 
             // if item is a top-level or owns text
-            if (IsMainMenu || _owner.DisplayingText)
+            if (IsMainMenu || _owner.DisplayingText())
             {
                 // update width of pad to account for offset of divider
                 if (bPad) _iconPad.Width += 1;
@@ -529,7 +529,7 @@ namespace ChartCommands
             }
 
             // if item is not a top-level and owns images
-            if (!IsMainMenu && _owner.DisplayingImage)
+            if (!IsMainMenu && _owner.DisplayingImage())
             {
                 // if menu is checked
                 if ((e.State & DrawItemState.Checked) == DrawItemState.Checked && _menuItem.Checked)
@@ -557,7 +557,7 @@ namespace ChartCommands
             }
 
             // if item is a top-level or owns text
-            if (IsMainMenu || _owner.DisplayingText)
+            if (IsMainMenu || _owner.DisplayingText())
             {
                 // if item displays text
                 if (bShowText)
@@ -596,7 +596,7 @@ namespace ChartCommands
             e.ItemHeight = _item.Height;
 
             // account for system checkbox so system disabled images are perfect
-            if (IsMainMenu || !_owner.DisplayingText)
+            if (IsMainMenu || !_owner.DisplayingText())
             {
                 // Example: an image-only popup item with a 22-pixel pad and a MenuCheckSize width
                 // of 13 reports 22 - 13 = 9. Main-menu items lose the same amount from their

@@ -402,13 +402,13 @@ namespace ChartCommands
 			if (!this.menuItemInfos.Contains(menuItem))
 			    throw new System.ArgumentException(StringDecoder.Decode("ᒼᓙᓎᓌᓒᓏᓒᓎᓍᒉᒶᓎᓗᓞᒲᓝᓎᓖᒉᓘᓋᓓᓎᓌᓝᒉᓑᓊᓜᓗᒐᓝᒉᓋᓎᓎᓗᒉᓊᓝᓝᓊᓌᓑᓎᓍᒉᓝᓘᒉᓝᓑᓒᓜᒉᒸᓛᓐᓊᓗᓒᓣᓎᓛᒊ"), StringDecoder.Decode("ᓖᓎᓗᓞᒲᓝᓎᓖ"));
 			// With no image list assigned, any index is rejected with ArgumentOutOfRangeException.
-			if (this.ImageList3() == null || (imageIndex != -1 && imageIndex < 0 && imageIndex >= this.ImageList3().Images.Count))
+			if (this.ImageList3() == null || (imageIndex != -1 && (imageIndex < 0 || imageIndex >= this.ImageList3().Images.Count)))
 			    throw new System.ArgumentOutOfRangeException(StringDecoder.Decode("ᓒᓖᓊᓐᓎᒲᓗᓍᓎᓡ"));
 
 			CoolMenuItemInfo itemInfo			= (CoolMenuItemInfo) this.menuItemInfos[menuItem];
 			// The index is stored on the item's info. DrawImage later reads it back and looks it
 			// up in the image list.
-			itemInfo.ImageIndex(imageIndex);
+			itemInfo.ImageIndex = imageIndex;
 		}
 
 		/// <summary>
@@ -422,7 +422,7 @@ namespace ChartCommands
 			    throw new System.ArgumentException(StringDecoder.Decode("ᒼᓙᓎᓌᓒᓏᓒᓎᓍᒉᒶᓎᓗᓞᒲᓝᓎᓖᒉᓘᓋᓓᓎᓌᓝᒉᓑᓊᓜᓗᒐᓝᒉᓋᓎᓎᓗᒉᓊᓝᓝᓊᓌᓑᓎᓍᒉᓝᓘᒉᓝᓑᓒᓜᒉᒸᓛᓐᓊᓗᓒᓣᓎᓛᒊ"), StringDecoder.Decode("ᓖᓎᓗᓞᒲᓝᓎᓖ"));
 
 			CoolMenuItemInfo itemInfo			= (CoolMenuItemInfo) this.menuItemInfos[menuItem];
-			return itemInfo.ImageIndex();
+			return itemInfo.ImageIndex;
 		}
 
 		#endregion
@@ -440,7 +440,7 @@ namespace ChartCommands
 			System.Drawing.Rectangle borderBounds	= e.Bounds;
 			// Disabled items never count as highlighted, so they keep the plain background even
 			// when selected.
-			bool highlighted						= itemInfo.GetMenuItem().Enabled &&
+			bool highlighted						= itemInfo.MenuItem.Enabled &&
 												((e.State & DrawItemState.Selected) == DrawItemState.Selected);
 			bool pressed						= false;
 			System.Drawing.Pen				pen;
@@ -450,7 +450,7 @@ namespace ChartCommands
 			// pressed, while HotLight means the pointer is over it and is treated as highlighted.
 			// For example, hovering over a closed top-level item gives pressed false and
 			// highlighted true.
-			if (itemInfo.IsTopLevel() && itemInfo.GetMenuItem().Enabled)
+			if (itemInfo.IsMainMenu && itemInfo.MenuItem.Enabled)
 			{
 				pressed						= highlighted;
 				highlighted						= (e.State & DrawItemState.HotLight) == DrawItemState.HotLight;
@@ -480,12 +480,12 @@ namespace ChartCommands
 			}
 			else
 			{
-				if (!itemInfo.IsTopLevel())
+				if (!itemInfo.IsMainMenu)
 				{
 					if (this.DisplayingImage())
 					{
 						// The image strip spans the image pad width from the item's left edge.
-						bounds.Width			= itemInfo.ImagePadBounds().Width;
+						bounds.Width			= itemInfo.ImagePadBounds.Width;
 
 						brush				= new System.Drawing.SolidBrush(this.BackgroundColor());
 						graphics.FillRectangle(brush, bounds);
@@ -499,7 +499,7 @@ namespace ChartCommands
 						// The text area starts right after the pad, and its width stays the full
 						// item width. If both display flags are off, a non-highlighted submenu
 						// item gets no background painted.
-						bounds.X				= bounds.X + itemInfo.ImagePadBounds().Width;
+						bounds.X				= bounds.X + itemInfo.ImagePadBounds.Width;
 
 						brush				= new System.Drawing.SolidBrush(this.LightestBackColor());
 						graphics.FillRectangle(brush, bounds);
@@ -551,8 +551,8 @@ namespace ChartCommands
 			// The line starts 4 pixels past the image pad and runs to the right edge at half the
 			// item height. A 150 x 8 item at (0,0) with a 24-pixel pad gets a line from (28,4) to
 			// (150,4).
-			bounds.X							= bounds.X + (itemInfo.ImagePadBounds().Width + 4);
-			bounds.Width						= bounds.Width - (itemInfo.ImagePadBounds().Width + 4);
+			bounds.X							= bounds.X + (itemInfo.ImagePadBounds.Width + 4);
+			bounds.Width						= bounds.Width - (itemInfo.ImagePadBounds.Width + 4);
 
 			pen							= new System.Drawing.Pen(this.SeparatorColor());
 			graphics.DrawLine(pen, new System.Drawing.Point(bounds.Left, bounds.Top + (bounds.Height / 2)),  new System.Drawing.Point(bounds.Right, bounds.Top + (bounds.Height / 2)));
@@ -583,11 +583,11 @@ namespace ChartCommands
 
 			// TextBounds is relative to the item, so it is moved to the item's origin and then
 			// narrowed by 4 pixels on each side.
-			bounds							= itemInfo.TextBounds();
+			bounds							= itemInfo.TextBounds;
 			bounds.Offset(e.Bounds.Left, e.Bounds.Top);
 			bounds.Inflate(-4, 0);
 
-			if (itemInfo.IsTopLevel())
+			if (itemInfo.IsMainMenu)
 			{
 				pressed						= highlighted;
 				highlighted						= (e.State & DrawItemState.HotLight) == DrawItemState.HotLight;
@@ -595,15 +595,15 @@ namespace ChartCommands
 
 			// The brush is chosen in this order: highlighted, then pressed, then top-level,
 			// otherwise the plain text colour.
-			brush							= new System.Drawing.SolidBrush((highlighted ? this.SelectedTextColor() : (pressed ? this.HotTextColor() : (itemInfo.IsTopLevel() ? this.CheckedTextColor() : this.TextColor()))));
+			brush							= new System.Drawing.SolidBrush((highlighted ? this.SelectedTextColor() : (pressed ? this.HotTextColor() : (itemInfo.IsMainMenu ? this.CheckedTextColor() : this.TextColor()))));
 
 			// The default item is drawn in a bold copy of the menu font.
-			if (itemInfo.GetMenuItem().DefaultItem)
+			if (itemInfo.MenuItem.DefaultItem)
 			    font						= new System.Drawing.Font(font, font.Style | System.Drawing.FontStyle.Bold);
 
-			if (itemInfo.GetMenuItem().Enabled)
+			if (itemInfo.MenuItem.Enabled)
 			{
-				graphics.DrawString(itemInfo.GetMenuItem().Text,
+				graphics.DrawString(itemInfo.MenuItem.Text,
 					font, brush, bounds, format);
 			}
 			else
@@ -611,7 +611,7 @@ namespace ChartCommands
 				// Disabled text is drawn in the etched style, with LightestBackColor as the base
 				// colour.
 				ControlPaint.DrawStringDisabled(graphics,
-					itemInfo.GetMenuItem().Text, font,
+					itemInfo.MenuItem.Text, font,
 					this.LightestBackColor(), bounds, format);
 			}
 
@@ -633,24 +633,24 @@ namespace ChartCommands
 
 			// A missing image list, or any index outside 0 to Count-1 (including -1), throws here.
 			// Only items with a valid image may reach this method.
-			if (this.ImageList3() == null || itemInfo.ImageIndex() < 0 || itemInfo.ImageIndex() >= this.ImageList3().Images.Count)
+			if (this.ImageList3() == null || itemInfo.ImageIndex < 0 || itemInfo.ImageIndex >= this.ImageList3().Images.Count)
 			    throw new System.ArgumentOutOfRangeException(StringDecoder.Decode("ᓒᓝᓎᓖᒲᓗᓏᓘ"), StringDecoder.Decode("ᒲᓗᓟᓊᓕᓒᓍᒉᓒᓖᓊᓐᓎᒉᓒᓗᓍᓎᓡ"));
 
 			// bounds keeps the origin of e.Bounds and takes the size of ImageBounds. It is then
 			// shifted by the Left and Top of ImageBounds, which are therefore relative to the
 			// item.
-			bounds.Width						= itemInfo.ImageBounds().Width;
-			bounds.Height						= itemInfo.ImageBounds().Height;
-			bounds.Offset(itemInfo.ImageBounds().Left, itemInfo.ImageBounds().Top);
+			bounds.Width						= itemInfo.ImageBounds.Width;
+			bounds.Height						= itemInfo.ImageBounds.Height;
+			bounds.Offset(itemInfo.ImageBounds.Left, itemInfo.ImageBounds.Top);
 
-			image							= this.ImageList3().Images[itemInfo.ImageIndex()];
+			image							= this.ImageList3().Images[itemInfo.ImageIndex];
 			// The image is copied into a Bitmap, which the finally block disposes whether drawing
 			// succeeds or throws.
 			bitmap							= new System.Drawing.Bitmap(image);
 
 			try
             {
-				if (itemInfo.GetMenuItem().Enabled)
+				if (itemInfo.MenuItem.Enabled)
 				    graphics.DrawImage(bitmap, bounds);
 				else
 				    ControlPaint.DrawImageDisabled(graphics, (System.Drawing.Image) bitmap, bounds.Left, bounds.Top, this.ImageList3().TransparentColor);
@@ -676,9 +676,9 @@ namespace ChartCommands
 
 			// The box fills the image pad less one pixel on the right, placed by ImagePadBounds
 			// relative to the item.
-			bounds.Width						= itemInfo.ImagePadBounds().Width - 1;
-			bounds.Height						= itemInfo.ImagePadBounds().Height;
-			bounds.Offset(itemInfo.ImagePadBounds().Left, itemInfo.ImagePadBounds().Top);
+			bounds.Width						= itemInfo.ImagePadBounds.Width - 1;
+			bounds.Height						= itemInfo.ImagePadBounds.Height;
+			bounds.Offset(itemInfo.ImagePadBounds.Left, itemInfo.ImagePadBounds.Top);
 
 			// The box is inset by one pixel, then shrunk by one more for the outline. A 24 x 22
 			// pad at the item origin gives a 20 x 19 rectangle at (1,1), whose outline covers x 1
@@ -693,7 +693,7 @@ namespace ChartCommands
 			if (drawGlyph)
 			{
 				// The glyph uses the image bounds, not the shrunk box.
-				bounds						= itemInfo.ImageBounds();
+				bounds						= itemInfo.ImageBounds;
 				bounds.Offset(e.Bounds.Left, e.Bounds.Top);
 
 				// The glyph is drawn at the origin of a separate bitmap the size of the image,
@@ -730,9 +730,9 @@ namespace ChartCommands
 			System.Drawing.Bitmap 			glyphBitmap;
 			System.Drawing.Graphics 		glyphGraphics;
 
-			bounds.Width						= itemInfo.ImagePadBounds().Width - 1;
-			bounds.Height						= itemInfo.ImagePadBounds().Height;
-			bounds.Offset(itemInfo.ImagePadBounds().Left, itemInfo.ImagePadBounds().Top);
+			bounds.Width						= itemInfo.ImagePadBounds.Width - 1;
+			bounds.Height						= itemInfo.ImagePadBounds.Height;
+			bounds.Offset(itemInfo.ImagePadBounds.Left, itemInfo.ImagePadBounds.Top);
 
 			bounds.Inflate(-1, -1);
 			bounds.Width						-= 1;
@@ -743,7 +743,7 @@ namespace ChartCommands
 
 			if (drawGlyph)
 			{
-				bounds						= itemInfo.ImageBounds();
+				bounds						= itemInfo.ImageBounds;
 				bounds.Offset(e.Bounds.Left, e.Bounds.Top);
 
 				glyphBitmap						= new System.Drawing.Bitmap(bounds.Width, bounds.Height);
@@ -790,26 +790,26 @@ namespace ChartCommands
 			// The right-aligned text ends one menu check width before the item's right edge. A
 			// 200-pixel item at x 0 with a 60-pixel accelerator and a 13-pixel check width gets
 			// bounds from x 127 to 187.
-			bounds.X							= bounds.X + (e.Bounds.Width - itemInfo.AcceleratorBounds().Width - SystemInformation.MenuCheckSize.Width);
-			bounds.Width						= itemInfo.AcceleratorBounds().Width;
+			bounds.X							= bounds.X + (e.Bounds.Width - itemInfo.AcceleratorBounds.Width - SystemInformation.MenuCheckSize.Width);
+			bounds.Width						= itemInfo.AcceleratorBounds.Width;
 
-			if (itemInfo.IsTopLevel())
+			if (itemInfo.IsMainMenu)
 			{
 				pressed						= highlighted;
 				highlighted						= (e.State & DrawItemState.HotLight) == DrawItemState.HotLight;
 			}
 
-			brush							= new System.Drawing.SolidBrush((highlighted ? this.SelectedTextColor() : (pressed ? this.HotTextColor() : (itemInfo.IsTopLevel() ? this.CheckedTextColor() : this.TextColor()))));
+			brush							= new System.Drawing.SolidBrush((highlighted ? this.SelectedTextColor() : (pressed ? this.HotTextColor() : (itemInfo.IsMainMenu ? this.CheckedTextColor() : this.TextColor()))));
 
-			if (itemInfo.GetMenuItem().DefaultItem)
+			if (itemInfo.MenuItem.DefaultItem)
 			    font						= new System.Drawing.Font(font, font.Style | System.Drawing.FontStyle.Bold);
 
 			// Shortcut values share their numbers with Keys combinations, so the Keys converter
 			// turns them into display text such as Ctrl+S.
-			System.Windows.Forms.Keys shortcut	= (System.Windows.Forms.Keys) itemInfo.GetMenuItem().Shortcut;
+			System.Windows.Forms.Keys shortcut	= (System.Windows.Forms.Keys) itemInfo.MenuItem.Shortcut;
 			System.String shortcutText				= TypeDescriptor.GetConverter(typeof(System.Windows.Forms.Keys)).ConvertToString(shortcut);
 
-			if (itemInfo.GetMenuItem().Enabled)
+			if (itemInfo.MenuItem.Enabled)
 			{
 				graphics.DrawString(shortcutText,
 					font, brush, bounds, format);

@@ -94,7 +94,7 @@ namespace ChartCommands
             set
             {
                 // if list image already exists
-                if (_listImage != null)
+                if (_listImage != null && _listImage != value)
                 {
                     // free list image
                     _listImage.Dispose();
@@ -142,7 +142,7 @@ namespace ChartCommands
             set
             {
                 // if icon image already exists
-                if (_iconImage != null)
+                if (_iconImage != null && _iconImage != value)
                 {
                     // free icon image
                     _iconImage.Dispose();
@@ -190,7 +190,7 @@ namespace ChartCommands
             set
             {
                 // if thumbnail image already exists
-                if (_thumbnailImage != null)
+                if (_thumbnailImage != null && _thumbnailImage != value)
                 {
                     // free thumbnail image
                     _thumbnailImage.Dispose();
