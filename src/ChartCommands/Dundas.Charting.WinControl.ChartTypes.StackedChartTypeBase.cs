@@ -183,11 +183,11 @@ namespace ChartCommands
 					{
 						labelValue = System.Math.Round(labelValue, 2);
 					}
-					labelText = cb.a(series.yc, point, labelValue, point.LabelFormat, series.YValueType, Dundas.Charting.WinControl.ChartElementType.DataPoint);
+					labelText = Dundas.Charting.WinControl.Utils.ValueToString(series.chart, point, labelValue, point.LabelFormat, series.YValueType, Dundas.Charting.WinControl.ChartElementType.DataPoint);
 				}
 				else
 				{
-					labelText = point.bpb(point.Label);
+					labelText = point.ReplaceKeywords(point.Label);
 				}
 				PointF labelPosition = PointF.Empty;
 				labelPosition.X = rectangle.X + rectangle.Width / 2f;
@@ -267,9 +267,9 @@ namespace ChartCommands
 			{
 				this.positiveStackOffset = double.NaN;
 				this.negativeStackOffset = double.NaN;
-				foreach (Dundas.Charting.WinControl.Series currentSeries in common.a().a())
+				foreach (Dundas.Charting.WinControl.Series currentSeries in common.DataManager.Series)
 				{
-					if (string.Compare(series.ChartArea, currentSeries.ChartArea, true, System.Globalization.CultureInfo.CurrentCulture) == 0 && string.Compare(series.ChartType, currentSeries.ChartType, true, System.Globalization.CultureInfo.InvariantCulture) == 0 && currentSeries.c())
+					if (string.Compare(series.ChartArea, currentSeries.ChartArea, true, System.Globalization.CultureInfo.CurrentCulture) == 0 && string.Compare(series.ChartType, currentSeries.ChartType, true, System.Globalization.CultureInfo.InvariantCulture) == 0 && currentSeries.IsVisible())
 					{
 						if (double.IsNaN(yValue))
 						{
@@ -324,11 +324,11 @@ namespace ChartCommands
 					{
 						labelValue = System.Math.Round(labelValue, 2);
 					}
-					labelText = cb.a(series.yc, point, labelValue, point.LabelFormat, series.YValueType, Dundas.Charting.WinControl.ChartElementType.DataPoint);
+					labelText = Dundas.Charting.WinControl.Utils.ValueToString(series.chart, point, labelValue, point.LabelFormat, series.YValueType, Dundas.Charting.WinControl.ChartElementType.DataPoint);
 				}
 				else
 				{
-					labelText = point.bpb(point.Label);
+					labelText = point.ReplaceKeywords(point.Label);
 				}
 				PointF labelPosition = PointF.Empty;
 				labelPosition.X = rectangle.X + rectangle.Width / 2f;
@@ -355,7 +355,7 @@ namespace ChartCommands
 					series.SmartLabels.MovingDirection = oldMovingDirection;
 					labelAngle = 0;
 				}
-				if (!labelPosition.IsEmpty)
+				if (!labelPosition.IsEmpty && labelText.Trim().Length != 0)
 				{
 					if (labelSize.IsEmpty)
 					{

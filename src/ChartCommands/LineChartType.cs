@@ -186,6 +186,8 @@ namespace ChartCommands
 			DataPoint3D cornerPoint = new DataPoint3D();
 			cornerPoint.Depth = point.Depth;
 			cornerPoint.Width = prevPoint.Width;
+			cornerPoint.X = point.X;
+			cornerPoint.Y = prevPoint.Y;
 
 			// Determine the order in which the segments are drawn
 			bool drawFirstSegmentFirst = true;

@@ -38,7 +38,7 @@ namespace Dundas.Charting.WinControl
 					}
 					else
 					{
-						if (sortBy.Length != 2 || !sortBy.StartsWith(StringDecoder.a("ᓂ")) || !char.IsDigit(sortBy[1]))
+						if (sortBy.Length != 2 || !sortBy.StartsWith(StringDecoder.a("ᓂ")) || !char.IsDigit(sortBy[1]) || sortBy[1] == '0')
 						{
 							throw new ArgumentException(StringDecoder.a("ᒭᓊᓝᓊᒹᓘᓒᓗᓝᒬᓘᓖᓙᓊᓛᓎᓛᒉᒖᒉᒲᓗᓟᓊᓕᓒᓍᒉᓍᓊᓝᓊᒉᓙᓘᓒᓗᓝᒉᓜᓘᓛᓝᓒᓗᓐᒉᓟᓊᓕᓞᓎᒉᓜᓙᓎᓌᓒᓏᓒᓎᓍᒗᒉᒾᓜᓎᒉᓊᒉᓟᓊᓕᓞᓎᒉᓜᓞᓌᓑᒉᓊᓜᒉᒉᒋᓁᒋᒕᒉᒋᓂᒋᒕᒉᒋᓂᒛᒋᒕᒉᒋᓂᒜᒋᒕᒉᒋᒪᓡᓒᓜᒵᓊᓋᓎᓕᒋᒉᒗᒗᒗᒉ"), StringDecoder.a("ᒼᓘᓛᓝᒫᓢ"));
 						}

@@ -314,6 +314,7 @@ namespace Dundas.Charting.WinControl
 			this._layoutRows = 0;
 			this._itemSize = SizeF.Empty;
 			this._itemMaxSize = SizeF.Empty;
+			this._columnSpace = 0;
 			SizeF borderWidth = graph.GetRelativeSize(new SizeF(this.BorderWidth, this.BorderWidth));
 
 			// Calculate maximum sizes of legend entries
@@ -1168,7 +1169,7 @@ namespace Dundas.Charting.WinControl
 				{
 					string mapAreaName = string.Empty;
 					string mapAreaAttributes = string.Empty;
-					Common.HotRegionsList.AddHotRegion(graph, legendPosition, legItem.ToolTip, mapAreaName, mapAreaAttributes, legItem, ChartElementType.LegendItem, legItem.URL);
+					Common.HotRegionsList.AddHotRegion(graph, legendPosition, toolTip, mapAreaName, mapAreaAttributes, legItem, ChartElementType.LegendItem, legItem.URL);
 				}
                 
 				// Items are laid out by columns, next column if current column is full

@@ -123,6 +123,7 @@ namespace Dundas.Charting.WinControl
 			set
 			{
 				int newItemIndex = this.GetIndex( value.Name );
+				value.SetCommon(this.commonElements);
 
 				// Element number or name is provided
 				if(parameter is int)
@@ -177,6 +178,7 @@ namespace Dundas.Charting.WinControl
 			}
 			set
 			{
+				((Legend)value).SetCommon(this.commonElements);
 				array[index] = value;
 			}
 		}

@@ -40,7 +40,7 @@ namespace Dundas.Charting.WinControl
 				/// <returns>Index of new item.</returns>
 		public int Add(System.Drawing.Color color, string text)
 		{
-			LegendItem legendItem = new LegendItem(text, color, Constants.NotSetValue);
+			LegendItem legendItem = new LegendItem(text, color, "");
 			legendItem.Legend = this.legend;
 
 			if(this.commonElements != null)
@@ -60,7 +60,7 @@ namespace Dundas.Charting.WinControl
 				/// <param name="text">Item text.</param>
 		public void Insert(int index, System.Drawing.Color color, string text)
 		{
-			LegendItem legendItem = new LegendItem(text, color, Constants.NotSetValue);
+			LegendItem legendItem = new LegendItem(text, color, "");
 			legendItem.Legend = this.legend;
 
 			if(this.commonElements != null)
