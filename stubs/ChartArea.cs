@@ -144,7 +144,7 @@ namespace Dundas.Charting.WinControl
 		{
 			ArrayList list = new ArrayList();
 			foreach (Series series in common.DataManager.Series)
-				if (series.IsVisible() && string.Compare(series.ChartArea, this.Name, true) == 0)
+				if (series.IsVisible() && string.Equals(series.ChartArea, this.Name, StringComparison.OrdinalIgnoreCase))
 					list.Add(series);
 			return list;
 		}

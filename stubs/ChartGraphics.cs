@@ -186,7 +186,7 @@ namespace Dundas.Charting.WinControl
 			if (shadowOffset != 0 && !shadowColor.IsEmpty)
 				using (Brush shadow = new SolidBrush(shadowColor))
 					this.Graphics.FillRectangle(shadow, abs.X + shadowOffset, abs.Y + shadowOffset, abs.Width, abs.Height);
-			if (!backColor.IsEmpty && abs.Width > 0 && abs.Height > 0)
+			if (!backColor.IsEmpty)
 				using (Brush brush = hatchStyle != ChartHatchStyle.None ? this.GetHatchBrush(hatchStyle, gradientEndColor, backColor) : gradientType != GradientType.None ? this.GetGradientBrush(abs, backColor, gradientEndColor, gradientType) : new SolidBrush(backColor))
 					this.Graphics.FillRectangle(brush, abs);
 			if (backImage.Length > 0)

@@ -121,7 +121,7 @@ namespace Dundas.Charting.WinControl.ChartTypes
 		{
 			ArrayList list = new ArrayList();
 			foreach (Series series in area.GetSeries(common))
-				if ((seriesToDraw == null || seriesToDraw == series) && string.Compare(series.ChartType, this.Name, true) == 0)
+				if ((seriesToDraw == null || seriesToDraw == series) && string.Equals(series.ChartType, this.Name, StringComparison.OrdinalIgnoreCase))
 					list.Add(series);
 			return list;
 		}

@@ -55,7 +55,7 @@ namespace ChartCommands
                 this.pointTotals = new double[0];
                 foreach (Series currentSeries in common.DataManager.Series)
                 {
-                    if (string.Compare(series.ChartArea, currentSeries.ChartArea, true, System.Globalization.CultureInfo.CurrentCulture) == 0 && string.Compare(series.ChartType, currentSeries.ChartType, true, System.Globalization.CultureInfo.InvariantCulture) == 0 && currentSeries.IsVisible())
+                    if (string.Equals(series.ChartArea, currentSeries.ChartArea, System.StringComparison.OrdinalIgnoreCase) && string.Equals(series.ChartType, currentSeries.ChartType, System.StringComparison.OrdinalIgnoreCase) && currentSeries.IsVisible())
                     {
                         if (currentSeries.Points.Count > this.pointTotals.Length)
                         {

@@ -19,7 +19,7 @@ namespace ChartCommands
 			int pointCount = 0;
 			foreach (Dundas.Charting.WinControl.Series series in common.DataManager.Series)
 			{
-				if (string.Compare(series.ChartArea, area.Name, true, System.Globalization.CultureInfo.CurrentCulture) == 0 && string.Compare(series.ChartType, this.Name, true, System.Globalization.CultureInfo.InvariantCulture) == 0 && series.IsVisible())
+				if (string.Equals(series.ChartArea, area.Name, StringComparison.OrdinalIgnoreCase) && string.Equals(series.ChartType, this.Name, StringComparison.OrdinalIgnoreCase) && series.IsVisible())
 				{
 					stackedSeries.Add(series);
 					pointCount = Math.Max(pointCount, series.Points.Count);

@@ -355,7 +355,7 @@ namespace ChartCommands
 					series.SmartLabels.MovingDirection = oldMovingDirection;
 					labelAngle = 0;
 				}
-				if (!labelPosition.IsEmpty && labelText.Trim().Length != 0)
+				if (!labelPosition.IsEmpty)
 				{
 					if (labelSize.IsEmpty)
 					{

@@ -542,6 +542,7 @@ namespace Dundas.Charting.WinControl
 			SizeF	legendPixelSize = SizeF.Empty;
 			SizeF	legendSize = SizeF.Empty;
 			this._itemMaxSize = SizeF.Empty;
+			this._itemFont = null;
 			SizeF borderWidth = graph.GetRelativeSize(new SizeF(this.BorderWidth, this.BorderWidth));
 			
 			// Make sure legend is enabled
