@@ -1,4 +1,4 @@
-// Stand-in for the chart engine: value formatting and the list of custom attributes the chart itself knows. Not the engine; only what the project's files call.
+// Stand-in for the chart engine: value formatting, the custom attributes the chart itself knows, and the serializer's visibility attribute. Not the engine; only what the project's files call.
 using System;
 using System.Collections;
 using System.Globalization;

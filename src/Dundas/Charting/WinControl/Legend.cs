@@ -1170,7 +1170,7 @@ namespace Dundas.Charting.WinControl
 				{
 					string mapAreaName = string.Empty;
 					string mapAreaAttributes = string.Empty;
-					Common.HotRegionsList.AddHotRegion(graph, legendPosition, toolTip, mapAreaName, mapAreaAttributes, legItem, ChartElementType.LegendItem, legItem.URL);
+					Common.HotRegionsList.AddHotRegion(graph, legendPosition, legItem.ToolTip, mapAreaName, mapAreaAttributes, legItem, ChartElementType.LegendItem, legItem.URL);
 				}
                 
 				// Items are laid out by columns, next column if current column is full
