@@ -314,6 +314,7 @@ namespace Dundas.Charting.WinControl
 			this._layoutRows = 0;
 			this._itemSize = SizeF.Empty;
 			this._itemMaxSize = SizeF.Empty;
+			this._columnSpace = 0;
 			SizeF borderWidth = graph.GetRelativeSize(new SizeF(this.BorderWidth, this.BorderWidth));
 
 			// Calculate maximum sizes of legend entries
@@ -541,6 +542,7 @@ namespace Dundas.Charting.WinControl
 			SizeF	legendPixelSize = SizeF.Empty;
 			SizeF	legendSize = SizeF.Empty;
 			this._itemMaxSize = SizeF.Empty;
+			this._itemFont = null;
 			SizeF borderWidth = graph.GetRelativeSize(new SizeF(this.BorderWidth, this.BorderWidth));
 			
 			// Make sure legend is enabled
