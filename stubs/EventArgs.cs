@@ -1,4 +1,4 @@
-// Stand-in for the chart engine: the event arguments of its paint, tooltip, cursor and scroll-bar events. Not the engine; only what the project's files call.
+// Stand-in for the chart engine: the event arguments of its paint, tooltip, cursor, axis view and scroll-bar events. Not the engine; only what the project's files call.
 using System;
 
 namespace Dundas.Charting.WinControl
@@ -22,6 +22,10 @@ namespace Dundas.Charting.WinControl
 	}
 
 	public class CursorEventArgs : EventArgs
+	{
+	}
+
+	public class ViewEventArgs : EventArgs
 	{
 	}
 
