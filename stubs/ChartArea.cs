@@ -9,6 +9,13 @@ namespace Dundas.Charting.WinControl
 	public class ChartArea3DStyle
 	{
 		public bool Enable3D { get; set; }
+		public bool Clustered { get; set; }
+		public bool RightAngleAxes { get; set; } = true;
+		public int XAngle { get; set; } = 30;
+		public int YAngle { get; set; } = 30;
+		public int Perspective { get; set; }
+		public int PointDepth { get; set; } = 100;
+		public int PointGapDepth { get; set; } = 100;
 		public LightStyle Light { get; set; } = LightStyle.Simplistic;
 	}
 
@@ -99,7 +106,20 @@ namespace Dundas.Charting.WinControl
 		}
 	}
 
-	public class ChartArea : ChartElement
+	public class ChartAreaAxes : ChartElement
+	{
+		// Names of the series drawn in the area.
+		internal System.Collections.ArrayList GetSeriesInChartArea()
+		{
+			System.Collections.ArrayList names = new System.Collections.ArrayList();
+			foreach (Series series in this.Common.DataManager.Series)
+				if (series.ChartArea == ((ChartArea)this).Name)
+					names.Add(series.Name);
+			return names;
+		}
+	}
+
+	public class ChartArea : ChartAreaAxes
 	{
 		private ElementPosition plotPosition = new ElementPosition();
 		internal bool reverseSeriesOrder;

@@ -6,7 +6,7 @@ using Dundas.Charting.WinControl.ChartTypes;
 
 namespace Dundas.Charting.WinControl
 {
-	public class ChartPicture
+	public partial class ChartPicture
 	{
 		internal CommonElements common;
 		private Chart chart;

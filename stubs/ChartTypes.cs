@@ -54,6 +54,11 @@ namespace Dundas.Charting.WinControl.ChartTypes
 			this.types[chartType.Name] = chartType;
 		}
 
+		public IChartType GetChartType(SeriesChartType chartType)
+		{
+			return this.GetChartType(Series.ConvertChartType(chartType));
+		}
+
 		public IChartType GetChartType(string name)
 		{
 			IChartType chartType = (IChartType)this.types[name];

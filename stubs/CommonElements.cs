@@ -17,6 +17,7 @@ namespace Dundas.Charting.WinControl
 		internal DataManager DataManager;
 		internal ChartTypeRegistry ChartTypeRegistry;
 		internal HotRegionsList HotRegionsList = new HotRegionsList();
+		internal FrameSkinList FrameSkinList = new FrameSkinList();
 		internal ImageLoader ImageLoader = new ImageLoader();
 		internal bool ProcessModePaint = true;
 		internal bool ProcessModeRegions = true;

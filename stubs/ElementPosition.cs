@@ -64,6 +64,20 @@ namespace Dundas.Charting.WinControl
 			this.SetStorage(x, y, width, height);
 		}
 
+		// Whether the position is relative to the parent element rather than to the chart.
+		internal bool m_parentRelative;
+
+		internal CommonElements _chartPicture
+		{
+			set { this.Common = value; }
+		}
+
+		public void SetValues(float x, float y, float width, float height)
+		{
+			this.SetStorage(x, y, width, height);
+			this.auto = false;
+		}
+
 		public RectangleF ToRectangleF()
 		{
 			return new RectangleF(this.x, this.y, this.width, this.height);

@@ -42,5 +42,11 @@ namespace Dundas.Charting.WinControl
 	[Flags]
 	public enum DrawingOperationType { DrawElement = 1, CalcElementPath = 2 }
 
+	public enum SeriesChartType { Column, Line, Pyramid, Funnel, Radar, Polar }
+
+	public enum ChartImageFormat { Png, Jpeg, Bmp, Tiff, Svg, EmfPlus }
+
+	public enum SerializationContent { Default, Appearance, All }
+
 	public enum LineSegmentType { Single, First, Middle, Last }
 }

@@ -48,6 +48,7 @@ namespace Dundas.Charting.WinControl
 
 		internal Legend Legend
 		{
+			get { return this.legend; }
 			set { this.legend = value; }
 		}
 

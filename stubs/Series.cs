@@ -168,6 +168,17 @@ namespace Dundas.Charting.WinControl
 			set { this.name = value; }
 		}
 
+		// The name under which a chart type is registered.
+		public static string ConvertChartType(SeriesChartType chartType)
+		{
+			return chartType.ToString();
+		}
+
+		// The series keeps no chart type of its own besides ChartType, so there is nothing to reset.
+		internal void ResetOriginalChartType()
+		{
+		}
+
 		public DataPointCollection Points
 		{
 			get { return this.points; }

@@ -51,9 +51,9 @@ namespace ChartCommands
 					this.GetButtonControl().Text = base.GetCommand().Text;
 					break;
 					case Dundas.Charting.WinControl.UpdateUIPart.Image:
-                        if (base.GetCommand().a() != -1)
+                        if (base.GetCommand().ImageIndex != -1)
                         {
-                            this.GetButtonControl().SetImageId(base.GetCommand().a());
+                            this.GetButtonControl().SetImageId(base.GetCommand().ImageIndex);
                             this.GetButtonControl().SetShowImage(true);
                             this.GetButtonControl().SetShowText(false);
                         }
@@ -64,7 +64,7 @@ namespace ChartCommands
                         }
                         break;
 					case Dundas.Charting.WinControl.UpdateUIPart.State:
-                        if (!base.GetCommand().ChartUI.bnm())
+                        if (!base.GetCommand().ChartUI.CanUseCommands())
                         {
                             if (base.GetCommand().SubCommands.Count > 0)
                             {
@@ -91,7 +91,7 @@ namespace ChartCommands
                             if (this.GetButtonControl().Visible != base.GetCommand().Visible)
                             {
                                 this.GetButtonControl().Visible = base.GetCommand().Visible;
-                                this.Owner.Toolbar.vx.d();
+                                this.Owner.Toolbar.toolbarControl.RefreshLayout();
                             }
                             flag = base.GetCommand().IsToggled(null, this.commandItem.Parameters);
                             if (flag != this.GetButtonControl().IsLatched())
@@ -128,7 +128,7 @@ namespace ChartCommands
 		private void OnButtonDropDown(object sender, EventArgs e)
 		{
 			Point screenPos = new Point(0, this.GetButtonControl().Size.Height);
-			this.Owner.rr = null;
+			this.Owner.hitTestResult = null;
 			base.GetCommand().Popup(this.GetButtonControl(), screenPos);
 			if (this.GetButtonControl() != null)
 			{

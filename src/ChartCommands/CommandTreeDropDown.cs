@@ -27,7 +27,7 @@ namespace ChartCommands
 			this.m_context = context;
 			this.m_wsvc = wsvc;
 
-			this.ImageList = chartUI.GetImageList();
+			this.ImageList = chartUI.ImageList;
 			this.AddCommands( this.Nodes, chartUI.Commands );
 		}
 

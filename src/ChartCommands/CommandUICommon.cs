@@ -46,8 +46,6 @@ namespace ChartCommands {
 		private static void RegisterCommands() {
 			Register(new CopyCommand());
 			Register(new PasteCommand());
-			Register(new global::PrintCommand());
-			Register(new global::PrintPreviewCommand());
 			Register(new DeleteCommand());
 			Register(new LoadCommand(ChartCommandType.LoadGroup));
 			Register(new LoadCommand(ChartCommandType.LoadAll));

@@ -41,6 +41,12 @@ namespace ChartCommands
 			nb = new System.Drawing.Size(width, height);
 		}
 
+		// The buttons draw their images from the image list of the chart's command UI.
+		internal void SetChart(Dundas.Charting.WinControl.Chart chart)
+		{
+			SetImageList(chart.UI.ImageList);
+		}
+
 		public CoolBarDockingManager GetDockingManager()
 		{
 			return new CoolBarDockingManager();

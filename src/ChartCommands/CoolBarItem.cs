@@ -715,7 +715,7 @@ namespace ChartCommands
             if (GetButtonStyle() == Dundas.Charting.WinControl.ToolBox.CoolBarButtonStyle.DropDown ||
                  GetButtonStyle() == Dundas.Charting.WinControl.ToolBox.CoolBarButtonStyle.DropButton)
             {
-                imageDrop = LoadEmbeddedImage(StringDecoder.Decode("ᒭᓛᓘᓙᒭᓘᓠᓗ"));
+                imageDrop = CoolBarImageHelper.LoadEmbeddedImage(StringDecoder.Decode("ᒭᓛᓘᓙᒭᓘᓠᓗ"));
             }
 
             SetStyle(ControlStyles.ResizeRedraw, true);
@@ -863,7 +863,7 @@ namespace ChartCommands
             {
                 if (imageDrop == null)
                 {
-                    imageDrop = LoadEmbeddedImage(StringDecoder.Decode("ᒭᓛᓘᓙᒭᓘᓠᓗ"));
+                    imageDrop = CoolBarImageHelper.LoadEmbeddedImage(StringDecoder.Decode("ᒭᓛᓘᓙᒭᓘᓠᓗ"));
                 }
             }
             else
@@ -918,17 +918,6 @@ namespace ChartCommands
             dropButtonRect = (buttonStyle == Dundas.Charting.WinControl.ToolBox.CoolBarButtonStyle.DropButton) ?
                 new Drawing.Rectangle(dropLeft, 0, size.Width - dropLeft, size.Height) : Drawing.Rectangle.Empty;
             return size;
-        }
-
-        /// <summary>
-        /// Loads the drop arrow from the assembly under the name CoolBarImageHelper.LoadEmbeddedImage
-        /// builds; the calls go to that helper once ChartUI, its anchor type, is in the build.
-        /// </summary>
-        private static Drawing.Image LoadEmbeddedImage(string idbName)
-        {
-            Drawing.Bitmap image = new Drawing.Bitmap(typeof(CoolBarButtonControl).Assembly.GetManifestResourceStream("Dundas.Charting.WinControl.coolbar." + idbName + ".bmp"));
-            image.MakeTransparent(Drawing.Color.Magenta);
-            return image;
         }
 
         # region Button Paint Support Members

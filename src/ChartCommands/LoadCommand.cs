@@ -24,7 +24,7 @@ namespace ChartCommands
             {
                 return new CommandResult(false, ChartUI.FormatText(StringDecoder.Decode("ᒬᓘᓖᓖᓊᓗᓍᒬᓑᓊᓛᓝᒷᓘᓝᒲᓗᓒᓝᓒᓊᓕᓒᓣᓎᓍ"), new object[0]));
             }
-            Chart chart = cmd.ChartUI.GetHitTestResult();
+            Chart chart = cmd.ChartUI.GetChart();
             ChartCommandType type = this.GetCommandType();
             string fileName = string.Empty;
             StringDictionary dictionary = ChartCommand.ParseParameters(parameters);

@@ -17,7 +17,7 @@ namespace ChartCommands
             {
                 return new CommandResult(false, ChartUI.FormatText(StringDecoder.Decode("ᒬᓘᓖᓖᓊᓗᓍᒬᓑᓊᓛᓝᒷᓘᓝᒲᓗᓒᓝᓒᓊᓕᓒᓣᓎᓍ"), new object[0]));
             }
-            Chart chart = cmd.ChartUI.GetHitTestResult();
+            Chart chart = cmd.ChartUI.GetChart();
             StringDictionary dictionary = ChartCommand.ParseParameters(parameters);
             if ((dictionary[StringDecoder.Decode("ᓜᓒᓕᓎᓗᓝ")] != null) && (dictionary[StringDecoder.Decode("ᓜᓒᓕᓎᓗᓝ")].ToLower() == StringDecoder.Decode("ᓢᓎᓜ")))
             {

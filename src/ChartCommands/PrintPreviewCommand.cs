@@ -15,7 +15,7 @@ namespace ChartCommands
             {
                 return new CommandResult(false, ChartUI.FormatText(StringDecoder.Decode("ᒬᓘᓖᓖᓊᓗᓍᒬᓑᓊᓛᓝᒷᓘᓝᒲᓗᓒᓝᓒᓊᓕᓒᓣᓎᓍ"), new object[0]));
             }
-            Chart chart = cmd.ChartUI.GetHitTestResult();
+            Chart chart = cmd.ChartUI.GetChart();
             chart.Printing.PrintPreview();
             return new CommandResult();
         }

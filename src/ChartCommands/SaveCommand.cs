@@ -23,7 +23,7 @@ namespace ChartCommands
             {
                 return new CommandResult(false, ChartUI.FormatText(StringDecoder.Decode("ᒬᓘᓖᓖᓊᓗᓍᒬᓑᓊᓛᓝᒷᓘᓝᒲᓗᓒᓝᓒᓊᓕᓒᓣᓎᓍ"), new object[0]));
             }
-            Chart chart = cmd.ChartUI.GetHitTestResult();
+            Chart chart = cmd.ChartUI.GetChart();
             string fileName = string.Empty;
             StringDictionary dictionary = ChartCommand.ParseParameters(parameters);
             if (dictionary.ContainsKey(StringDecoder.Decode("ᓏᓒᓕᓎ")))

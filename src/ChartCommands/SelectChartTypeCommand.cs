@@ -150,7 +150,7 @@ namespace ChartCommands
 				return true;
 			}
 
-		    Chart chart = cmd.ChartUI.GetHitTestResult();
+		    Chart chart = cmd.ChartUI.GetChart();
 
 			// Gather the chart areas for all the series in the selection.
 			ArrayList chartAreas = new ArrayList();
@@ -180,8 +180,8 @@ namespace ChartCommands
 		private bool HasSwitchValueConflict(ArrayList selSeries, Command cmd )
 		{
 			// Get the chart type information.
-			Chart chart = cmd.ChartUI.GetHitTestResult();
-			CommonElements commonElements = cmd.ChartUI.GetHitTestResult().CommonElements;
+			Chart chart = cmd.ChartUI.GetChart();
+			CommonElements commonElements = cmd.ChartUI.GetChart().CommonElements;
 			Hashtable chartTypeSwitchValues = new Hashtable();
 			
 			foreach (Series ser in selSeries)
@@ -229,7 +229,7 @@ namespace ChartCommands
 		/// <returns>True if the combination is supported.</returns>
 		private bool CombinationIsSupported(ArrayList selSeries, Command cmd )
 		{
-			Chart chart = cmd.ChartUI.GetHitTestResult();
+			Chart chart = cmd.ChartUI.GetChart();
 			if( cmd.CommandType != ChartCommandType.SelectChartRadar && cmd.CommandType != ChartCommandType.SelectChartPolar )
 			{
 				return true;
@@ -294,7 +294,7 @@ namespace ChartCommands
 		{
 			try
 			{
-			    Chart chart = cmd.ChartUI.GetHitTestResult();
+			    Chart chart = cmd.ChartUI.GetChart();
 			
 				// Gather all the series in the action.
 			    ArrayList selectedElements = new ArrayList();

@@ -104,7 +104,7 @@ namespace ChartCommands
 			// Without context and parameters the first chart area decides
 			if(context == null && parameters == string.Empty)
 			{
-				Chart chart = cmd.ChartUI.GetHitTestResult();
+				Chart chart = cmd.ChartUI.GetChart();
 				if (chart.ChartAreas.Count > 0 && chart.ChartAreas[0].Area3DStyle.Enable3D)
 					return true;
 				else

@@ -15,7 +15,7 @@ namespace ChartCommands
             ArrayList objects = this.GetSelectedElements(cmd, selectedObject, parameters, ContextElementType.ChartArea);
             if (objects.Count == 0)
             {
-                objects = this.GetAllElements(cmd, ContextElementType.ChartArea, false);
+                objects = this.GetAllChildElements(cmd, ContextElementType.ChartArea, false);
             }
             foreach (CommandVisibilityFilter element in objects)
             {
@@ -50,7 +50,7 @@ namespace ChartCommands
             Chart chart;
             if ((context == null) && (parameters == string.Empty))
             {
-                chart = cmd.ChartUI.GetHitTestResult();
+                chart = cmd.ChartUI.GetChart();
                 switch (commandType)
                 {
                     case ChartCommandType.Toggle3DGroup:
@@ -118,7 +118,7 @@ namespace ChartCommands
             Chart chart;
             if ((context == null) && (parameters == string.Empty))
             {
-                chart = cmd.ChartUI.GetHitTestResult();
+                chart = cmd.ChartUI.GetChart();
                 switch (commandType)
                 {
                     case ChartCommandType.Toggle3DGroup:

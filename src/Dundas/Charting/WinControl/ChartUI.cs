@@ -103,7 +103,7 @@ namespace Dundas.Charting.WinControl
 			this.toolTip = new ToolTip(this.components);
 			this.menuBuilder = new MenuImageHost();
 			this.components.Add(this.menuBuilder);
-			this.menuBuilder.a(this.imagesList);
+			this.menuBuilder.ImageList2(this.imagesList);
 			this.commands = new CommandCollection(this);
 			this.commands.b();
 			this.contextMenuAttr = new ContextMenuAttributes(this);
@@ -302,16 +302,13 @@ namespace Dundas.Charting.WinControl
         /// Gets internal reference to the chart object.
         /// </summary>
         /// <returns>Reference to the chart object.</returns>
-        internal Chart InternalChart
+        internal Chart GetChart()
         {
-            get
+            if (this.Chart != null)
             {
-                if (this.Chart != null)
-                {
-                    return this.Chart.agg.a();
-                }
-                return null;
+                return this.Chart.Chart;
             }
+            return null;
         }
 
         /// <summary>
@@ -395,7 +392,7 @@ namespace Dundas.Charting.WinControl
         {
             foreach( MenuItem mi in this.GetContextMenu().MenuItems )
             {
-                this.menuBuilder.b( mi, true );
+                this.menuBuilder.AttachMenu( mi, true );
             }
         }
 
@@ -465,7 +462,7 @@ namespace Dundas.Charting.WinControl
             this.commands.OnCommandMessage(msg, sender, parameters);
 
             // Callbacks
-            this.toolbarAttr.a(msg, sender, parameters);
+            this.toolbarAttr.HandleCommandMessage(msg, sender, parameters);
             this.contextMenuAttr.ForwardCommandMessage(msg, sender, parameters);
         }
 
@@ -615,7 +612,7 @@ namespace Dundas.Charting.WinControl
             if (this.isReady)
             {
                 this.isReady = false;
-                this.Toolbar.vx.e();
+                this.Toolbar.toolbarControl.BeginLayout();
                 this.DispatchCommandMessage(CommandMessage.BeginInit, this, null);
             }
         }
@@ -634,7 +631,7 @@ namespace Dundas.Charting.WinControl
                 this.InitializeCommands();
                 this.OnLoad();
 
-                this.Toolbar.vx.a(false);
+                this.Toolbar.toolbarControl.EndLayout(false);
             }
         }
 
@@ -823,7 +820,7 @@ namespace Dundas.Charting.WinControl
                 CommandUI commandUI = (CommandUI)(item.Value);
 
                 // Setup component if it is not setup already
-                if (!commandUI.GetCommand())
+                if (!commandUI.IsAttached())
                 {
                     commandUI.Attach(this, (Component)(item.Key));
                 }

@@ -92,7 +92,7 @@ namespace Dundas.Charting.WinControl
             {
                 if (this.chartPicture != null)
                 {
-                    return this.chartPicture.ahl;
+                    return this.chartPicture.ChartUI;
                 }
                 return null;
             }

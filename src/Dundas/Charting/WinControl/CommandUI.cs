@@ -38,7 +38,7 @@ namespace Dundas.Charting.WinControl {
 		}
 
 		internal void UpdateUIIfNeeded() {
-			if(!OwnerChart.GetHitTestResult().b()) {
+			if(!OwnerChart.Chart.b()) {
 				UpdateUI(UpdateUIPart.Complete);
 			}
 		}
@@ -74,7 +74,7 @@ namespace Dundas.Charting.WinControl {
 				}
 				if(!GetCommand().a().Contains(this)) {
 					GetCommand().a().Add(this);
-					if(!OwnerChart.GetHitTestResult().b()) {
+					if(!OwnerChart.Chart.b()) {
 						UpdateUI(UpdateUIPart.Complete);
 					}
 				}
@@ -208,7 +208,7 @@ namespace Dundas.Charting.WinControl {
 		}
 
 		private void OnClick(object sender,EventArgs e) {
-			if(GetCommand().a().a()==CommandInterfaceType.Container) {
+			if(GetCommand().GetInterfaceInfo().GetInterfaceType()==CommandInterfaceType.Container) {
 				if(sender is Control) {
 					Control theSender=(Control)(sender);
 					OwnerChart.hitTestResult=null;
@@ -236,7 +236,7 @@ namespace Dundas.Charting.WinControl {
 
 		private void OnToolBarButtonClick(object sender,ToolBarButtonClickEventArgs e) {
 			if(e.Button==HostComponent) {
-				if(GetCommand().a().a()==CommandInterfaceType.Container) {
+				if(GetCommand().GetInterfaceInfo().GetInterfaceType()==CommandInterfaceType.Container) {
 					ShowToolBarDropDown(sender,new ToolBarButtonClickEventArgs(e.Button));
 				}else{
 					GetCommand().Execute(OwnerChart.GetHitTestResult(),Parameters);

@@ -77,7 +77,7 @@ namespace Dundas.Charting.WinControl
 						if( ((ChartCommands.ChartElement2)this.Collection).Parent is Dundas.Charting.WinControl.ToolbarAttributes && 
 							this.ChartUI.Toolbar.Enabled )
 						{
-							this.ChartUI.Toolbar.AddCommand( this );
+							this.ChartUI.Toolbar.AddItem( this );
 						}
 					}
 					else
@@ -85,7 +85,7 @@ namespace Dundas.Charting.WinControl
 						if( ((ChartCommands.ChartElement2)this.Collection).Parent is Dundas.Charting.WinControl.ToolbarAttributes && 
 							this.ChartUI.Toolbar.Enabled  )
 						{
-							this.ChartUI.Toolbar.RemoveCommand( this );
+							this.ChartUI.Toolbar.RemoveItem( this );
 						}
 						this.m_commandName = String.Empty;
 					}
@@ -241,7 +241,7 @@ namespace Dundas.Charting.WinControl
 						if( ((ChartCommands.ChartElement2)this.Collection).Parent is Dundas.Charting.WinControl.ToolbarAttributes && 
 							this.ChartUI.Toolbar.Enabled )
 						{
-							this.ChartUI.Toolbar.AddCommand( this );
+							this.ChartUI.Toolbar.AddItem( this );
 						}
 					}
 					break;
@@ -575,7 +575,7 @@ namespace Dundas.Charting.WinControl
 						Dundas.Charting.WinControl.ToolbarAttributes toolbar = (Dundas.Charting.WinControl.ToolbarAttributes)((ChartCommands.ChartElement2)this).Parent;
 						if( toolbar.Enabled )
 						{
-							toolbar.ForceRedraw();
+							toolbar.RebuildItems();
 						}
 					}
 					break;
@@ -640,7 +640,7 @@ namespace Dundas.Charting.WinControl
 
 				if( toolbar.Enabled )
 				{
-					toolbar.ForceRedraw();
+					toolbar.RebuildItems();
 				}
 			}
 		}

@@ -98,7 +98,7 @@ namespace Dundas.Charting.WinControl
 		/// <returns>The context menu to show.</returns>
 		public System.Windows.Forms.ContextMenu GetMenu()
 		{
-			return this.GetMenu( new System.Drawing.Point( this.ChartUI.MouseLocation.X, this.ChartUI.MouseLocation.Y ) );
+			return this.GetMenu( new System.Drawing.Point( this.ChartUI.MouseEventArgs.X, this.ChartUI.MouseEventArgs.Y ) );
 		}
 
 
@@ -111,7 +111,7 @@ namespace Dundas.Charting.WinControl
 		{
 			if( this.ChartUI != null )
 			{
-				this.ChartUI.hitTestResult = this.ChartUI.MouseLocation.HitTest( location.X, location.Y );
+				this.ChartUI.hitTestResult = this.ChartUI.GetChart().HitTest( location.X, location.Y );
 				
 				// Get the menu.
 				System.Windows.Forms.ContextMenu menu = this.BuildMenu();
@@ -135,17 +135,17 @@ namespace Dundas.Charting.WinControl
 
 			if( cm.MenuItems.Count > 0 )
 			{
-				cm.Show( this.ChartUI.Container, new System.Drawing.Point( this.ChartUI.MouseLocation.X, this.ChartUI.MouseLocation.Y ) );
+				cm.Show( this.ChartUI.GetChart(), new System.Drawing.Point( this.ChartUI.MouseEventArgs.X, this.ChartUI.MouseEventArgs.Y ) );
 			}
 		}
 
 		private System.Windows.Forms.ContextMenu BuildMenu()
 		{
-			ChartCommands.CommandVisibilityFilter checker = ChartCommands.CommandVisibilityFilter.CreateValidStates( this.ChartUI.MouseLocation, this.ChartUI.GetHitTestResult() );
+			ChartCommands.CommandVisibilityFilter checker = ChartCommands.CommandVisibilityFilter.CreateValidStates( this.ChartUI.GetChart(), this.ChartUI.GetHitTestResult() );
 			
 			this.ChartUI.ReleaseContextMenu();
 			
-			System.Windows.Forms.ContextMenu menu = this.ChartUI.ContextMenu;
+			System.Windows.Forms.ContextMenu menu = this.ChartUI.GetContextMenu();
 
 			Dundas.Charting.WinControl.Command currentCommand = null;
 			Dundas.Charting.WinControl.Command lastCommand = null;

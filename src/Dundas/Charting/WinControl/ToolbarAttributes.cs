@@ -637,7 +637,7 @@ namespace Dundas.Charting.WinControl
             // must check the result.
             if( ( (ChartElement2)this ).Chart != null )
             {
-                return ( (ChartElement2)this ).Chart.Chart;
+                return ( (ChartElement2)this ).Chart.ChartUI;
             }
             return null;
         }
