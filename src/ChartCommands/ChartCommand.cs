@@ -31,11 +31,6 @@ namespace ChartCommands
 			return this.commandType;
 		}
 
-		internal ChartCommandType a()
-		{
-			return this.commandType;
-		}
-
 		internal string GetText()
 		{
 			return this.menuText;

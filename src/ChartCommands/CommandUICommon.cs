@@ -34,7 +34,7 @@ namespace ChartCommands {
 		}
 
 		private static void Register(ChartCommand command) {
-			int index=(int)command.a()-1000;
+			int index=(int)command.GetCommandType()-1000;
 			if(commands.Count-1<index) {
 				for(int i=commands.Count-1;i<index;i++) {
 					commands.Add(null);
