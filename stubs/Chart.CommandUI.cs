@@ -1,4 +1,4 @@
-// Stand-in for the chart engine: what the chart control offers its command UI and commands (hit testing, cursor, mouse hand-off, printing, image export, serializer). Not the engine; only what the project's files call.
+// Stand-in for the chart engine: what the chart control offers its command UI and commands (the command UI on first read, hit testing, cursor, mouse, key and init hand-off, printing, image export, serializer). Not the engine; only what the project's files call.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -47,9 +47,15 @@ namespace Dundas.Charting.WinControl
 			get { return this.chartPicture.TempGraphics; }
 		}
 
+		// The command UI, created the first time it is asked for.
 		public ChartUI UI
 		{
-			get { return this.chartPicture.ChartUI; }
+			get
+			{
+				if (this.chartPicture.ChartUI == null)
+					this.chartPicture.ChartUI = new ChartUI(this.chartPicture);
+				return this.chartPicture.ChartUI;
+			}
 		}
 
 		public ChartSerializer Serializer
@@ -109,6 +115,56 @@ namespace Dundas.Charting.WinControl
 		internal void CommandElement_MouseMove(MouseEventArgs e)
 		{
 			this.OnMouseMove(e);
+		}
+
+		// The chart's own mouse, key and init events, handed to its command UI when it has one.
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			bool cancelEvents = false;
+			if (this.chartPicture.ChartUI != null)
+				this.chartPicture.ChartUI.HandleMouseDown(this, e, ref cancelEvents);
+			if (!cancelEvents)
+				base.OnMouseDown(e);
+		}
+
+		protected override void OnMouseMove(MouseEventArgs e)
+		{
+			if (this.chartPicture.ChartUI != null)
+				this.chartPicture.ChartUI.Toolbar.DragToolbar(this, e);
+			base.OnMouseMove(e);
+		}
+
+		protected override void OnMouseUp(MouseEventArgs e)
+		{
+			if (this.chartPicture.ChartUI != null)
+				this.chartPicture.ChartUI.Toolbar.ResetDragState(this, e);
+			base.OnMouseUp(e);
+		}
+
+		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+		{
+			if (this.chartPicture.ChartUI != null && this.chartPicture.ChartUI.ProcessCommandKey(keyData))
+				return true;
+			return base.ProcessCmdKey(ref msg, keyData);
+		}
+
+		public void BeginInit()
+		{
+			if (this.chartPicture.ChartUI != null)
+				this.chartPicture.ChartUI.BeginInit();
+		}
+
+		public void EndInit()
+		{
+			if (this.chartPicture.ChartUI != null)
+				this.chartPicture.ChartUI.EndInit();
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && this.chartPicture.ChartUI != null)
+				this.chartPicture.ChartUI.Dispose();
+			base.Dispose(disposing);
 		}
 
 		// Paints the chart into a bitmap of its size.

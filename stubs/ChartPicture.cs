@@ -62,6 +62,12 @@ namespace Dundas.Charting.WinControl
 		internal void Layout(ChartGraphics graph)
 		{
 			RectangleF free = new RectangleF(1, 1, 98, 98);
+			// The toolbar takes its band first, outside and then inside the chart's frame
+			if (this.ChartUI != null)
+			{
+				this.ChartUI.Toolbar.AdjustAreasPosition(true, graph, ref free);
+				this.ChartUI.Toolbar.AdjustAreasPosition(false, graph, ref free);
+			}
 			this.legends.LayoutAutoLegends(graph, ref free, legendMaxPercent, legendSpacing);
 
 			// Auto-positioned areas share the free space, one below the other

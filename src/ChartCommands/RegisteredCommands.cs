@@ -5,7 +5,7 @@ namespace ChartCommands
 {
 	// The commands the command registry creates. Spacer and Separator do their whole job through
 	// their command type (the toolbar and the context menu place them); the work of the others is
-	// not written yet.
+	// not written, as no run can reach them while the registry cannot start (README, Hidden strings).
 
 	internal class CopyCommand : ChartCommand
 	{
