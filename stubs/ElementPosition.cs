@@ -72,10 +72,10 @@ namespace Dundas.Charting.WinControl
 			set { this.Common = value; }
 		}
 
+		// Stores a position; Auto stays as it is (the toolbar's auto band is set this way on every layout).
 		public void SetValues(float x, float y, float width, float height)
 		{
 			this.SetStorage(x, y, width, height);
-			this.auto = false;
 		}
 
 		public RectangleF ToRectangleF()
