@@ -1,4 +1,4 @@
-// Stand-in for the chart engine: chart areas with their 3D style, axes, 3D transform and smart labels. Not the engine; only what the project's files call.
+// Stand-in for the chart engine: chart areas with their 3D style, axes with grids, tick marks and labels, 3D transform and smart labels. Not the engine; only what the project's files call.
 using System;
 using System.Collections;
 using System.Drawing;
@@ -17,19 +17,102 @@ namespace Dundas.Charting.WinControl
 		public int PointDepth { get; set; } = 100;
 		public int PointGapDepth { get; set; } = 100;
 		public LightStyle Light { get; set; } = LightStyle.Simplistic;
+		public int WallWidth { get; set; } = 7;
 	}
 
-	public class Axis
+	// Grid lines of an axis, and the base of its tick marks.
+	public class Grid
+	{
+		internal Axis parentAxis;
+
+		public bool Enabled { get; set; } = true;
+		public double Interval { get; set; }
+		public double IntervalOffset { get; set; }
+		public DateTimeIntervalType IntervalType { get; set; }
+		public DateTimeIntervalType IntervalOffsetType { get; set; }
+	}
+
+	public class TickMark : Grid
+	{
+	}
+
+	public class AxisDataView
+	{
+	}
+
+	public class AxisScrollBar
+	{
+	}
+
+	public class StripLine
+	{
+	}
+
+	public class StripLinesCollection : CollectionBase
+	{
+	}
+
+	public class CustomLabel
+	{
+	}
+
+	public class CustomLabelsCollection : CollectionBase
+	{
+	}
+
+	public class AxisLabels
+	{
+		public Dundas.Charting.WinControl.Utilities.Label LabelStyle { get; } = new Dundas.Charting.WinControl.Utilities.Label();
+	}
+
+	public class AxisScale : AxisLabels
+	{
+		public AxisDataView View { get; } = new AxisDataView();
+		public AxisScrollBar ScrollBar { get; } = new AxisScrollBar();
+	}
+
+	public class Axis : AxisScale
 	{
 		private double crossing = double.NaN;
 		internal double Minimum, Maximum, Interval;
 		internal ChartArea area;
 		internal bool vertical;
 
-		internal Axis(ChartArea area, bool vertical)
+		internal Axis(ChartArea area, AxisName name)
 		{
 			this.area = area;
-			this.vertical = vertical;
+			this.AxisName = name;
+			this.vertical = name == AxisName.Y || name == AxisName.Y2;
+			this.MajorGrid = new Grid();
+			this.MinorGrid = new Grid();
+			this.MinorGrid.Enabled = false;
+			this.MajorTickMark = new TickMark();
+			this.MinorTickMark = new TickMark();
+			this.MinorTickMark.Enabled = false;
+			this.MajorGrid.parentAxis = this.MinorGrid.parentAxis = this.MajorTickMark.parentAxis = this.MinorTickMark.parentAxis = this;
+		}
+
+		public AxisName AxisName { get; }
+		public AxisEnabled Enabled { get; set; }
+		public Grid MajorGrid { get; }
+		public Grid MinorGrid { get; }
+		public TickMark MajorTickMark { get; }
+		public TickMark MinorTickMark { get; }
+		public bool Interlaced { get; set; }
+		public bool Reverse { get; set; }
+		public bool Margin { get; set; } = true;
+		public string Title { get; set; } = "";
+		public Font TitleFont { get; set; } = new Font(ChartPicture.GetDefaultFontFamilyName(), 8);
+		public StripLinesCollection StripLines { get; } = new StripLinesCollection();
+		public CustomLabelsCollection CustomLabels { get; } = new CustomLabelsCollection();
+
+		// The value type of the axis: that of the first series of the area (X or Y values).
+		internal ChartValueTypes GetAxisValueType()
+		{
+			foreach (Series series in this.area.Common.DataManager.Series)
+				if (series.ChartArea == this.area.Name)
+					return this.vertical ? series.YValueType : series.XValueType;
+			return ChartValueTypes.Double;
 		}
 
 		// Where the other axis crosses this one: the value set, else zero when in range, else the minimum.
@@ -106,7 +189,12 @@ namespace Dundas.Charting.WinControl
 		}
 	}
 
-	public class ChartAreaAxes : ChartElement
+	public class ChartArea3D : ChartElement
+	{
+		public ChartArea3DStyle Area3DStyle { get; } = new ChartArea3DStyle();
+	}
+
+	public class ChartAreaAxes : ChartArea3D
 	{
 		// Names of the series drawn in the area.
 		internal System.Collections.ArrayList GetSeriesInChartArea()
@@ -130,16 +218,22 @@ namespace Dundas.Charting.WinControl
 
 		public string Name { get; set; } = "";
 		public ElementPosition Position { get; } = new ElementPosition();
-		public ChartArea3DStyle Area3DStyle { get; } = new ChartArea3DStyle();
+		public ElementPosition InnerPlotPosition { get; } = new ElementPosition();
+		public Color BackColor { get; set; } = Color.Empty;
+		public Color BorderColor { get; set; } = Color.Black;
+		public Dundas.Charting.WinControl.Utilities.Cursor CursorX { get; } = new Dundas.Charting.WinControl.Utilities.Cursor();
+		public Dundas.Charting.WinControl.Utilities.Cursor CursorY { get; } = new Dundas.Charting.WinControl.Utilities.Cursor();
 		public Axis AxisX { get; }
 		public Axis AxisY { get; }
+		public Axis AxisX2 { get; }
 		public Axis AxisY2 { get; }
 
 		public ChartArea()
 		{
-			this.AxisX = new Axis(this, false);
-			this.AxisY = new Axis(this, true);
-			this.AxisY2 = new Axis(this, true);
+			this.AxisX = new Axis(this, AxisName.X);
+			this.AxisY = new Axis(this, AxisName.Y);
+			this.AxisX2 = new Axis(this, AxisName.X2);
+			this.AxisY2 = new Axis(this, AxisName.Y2);
 		}
 
 		internal override ElementPosition a()
@@ -272,6 +366,8 @@ namespace Dundas.Charting.WinControl
 
 	public class ChartAreaCollection : CollectionBase
 	{
+		internal CommonElements common;
+
 		public ChartArea this[int index]
 		{
 			get { return (ChartArea)this.List[index]; }
@@ -290,7 +386,16 @@ namespace Dundas.Charting.WinControl
 
 		public int Add(ChartArea area)
 		{
+			area.SetReferences(this.common);
 			return this.List.Add(area);
+		}
+
+		public int GetIndex(string name)
+		{
+			for (int index = 0; index < this.Count; index++)
+				if (this[index].Name == name)
+					return index;
+			return -1;
 		}
 
 		public ChartArea Add(string name)
@@ -300,5 +405,24 @@ namespace Dundas.Charting.WinControl
 			this.Add(area);
 			return area;
 		}
+	}
+}
+
+namespace Dundas.Charting.WinControl.Utilities
+{
+	// The labels of an axis.
+	public class Label
+	{
+		public string Format { get; set; } = "";
+		public bool Enabled { get; set; } = true;
+		public double Interval { get; set; }
+		public double IntervalOffset { get; set; }
+		public DateTimeIntervalType IntervalType { get; set; }
+		public DateTimeIntervalType IntervalOffsetType { get; set; }
+	}
+
+	// The cursor of a chart area's axis.
+	public class Cursor
+	{
 	}
 }

@@ -113,9 +113,4 @@ namespace Dundas.Charting.WinControl
 			return result;
 		}
 	}
-
-	internal class AnnotationCollection
-	{
-		internal object fq = null;
-	}
 }

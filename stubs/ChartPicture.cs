@@ -1,4 +1,4 @@
-// Stand-in for the chart engine: the chart picture that lays out and paints areas, series, legends and financial markers. Not the engine; only what the project's files call.
+// Stand-in for the chart engine: the chart picture that lays out and paints the background, areas, series, legends, financial markers and annotations. Not the engine; only what the project's files call.
 using System;
 using System.Collections;
 using System.Drawing;
@@ -23,6 +23,7 @@ namespace Dundas.Charting.WinControl
 			this.chart = chart;
 			this.common = common;
 			this.legends = new LegendCollection(common);
+			this.chartAreas.common = common;
 		}
 
 		public int Width { get; set; }
@@ -98,6 +99,7 @@ namespace Dundas.Charting.WinControl
 			ChartGraphics graph = new ChartGraphics(this.common, g, this.Width, this.Height);
 			this.common.HotRegionsList.List.Clear();
 			g.Clear(this.chart.BackColor);
+			graph.FillRectangleRel(new RectangleF(0, 0, 100, 100), this.chart.BackColor, this.chart.BackHatchStyle, "", ChartImageWrapMode.Tile, Color.Empty, ChartImageAlign.TopLeft, this.chart.BackGradientType, this.chart.BackGradientEndColor, this.chart.BorderLineColor, this.chart.BorderLineWidth, this.chart.BorderLineStyle, Color.Empty, 0, System.Drawing.Drawing2D.PenAlignment.Inset);
 
 			int colorIndex = 0;
 			foreach (Series series in this.common.DataManager.Series)
@@ -121,6 +123,9 @@ namespace Dundas.Charting.WinControl
 				legend.PaintLegend(graph);
 			foreach (Series series in this.common.DataManager.Series)
 				series.FinancialMarkers.PaintMarkers(graph, this);
+			foreach (Annotation annotation in this.Annotations)
+				if (annotation.Visible)
+					annotation.Paint(graph);
 		}
 	}
 }

@@ -42,11 +42,25 @@ namespace Dundas.Charting.WinControl
 	[Flags]
 	public enum DrawingOperationType { DrawElement = 1, CalcElementPath = 2 }
 
-	public enum SeriesChartType { Column, Line, Pyramid, Funnel, Radar, Polar }
+	public enum SeriesChartType { Column, Line, Pyramid, Funnel, Radar, Polar, Spline, StepLine, FastLine, Bar, StackedBar, StackedBar100, StackedColumn, StackedColumn100, Pie, Doughnut, Stock, Gantt, RangeColumn, ThreeLineBreak, Kagi, PointAndFigure }
+
+	public enum DateTimeIntervalType { Auto }
+
+	public enum ChartColorPalette { None, Default, Pastel }
+
+	public enum AxisEnabled { Auto, True, False }
+
+	public enum AxisName { X, Y, X2, Y2 }
 
 	public enum ChartImageFormat { Png, Jpeg, Bmp, Tiff, Svg, EmfPlus }
 
 	public enum SerializationContent { Default, Appearance, All }
 
 	public enum LineSegmentType { Single, First, Middle, Last }
+}
+
+namespace Dundas.Charting.WinControl.Utilities
+{
+	// Values of the label position custom attribute.
+	public enum LabelAlignmentAttribute { }
 }

@@ -1,6 +1,7 @@
-// Stand-in for the chart engine: series, data points, their shared attributes and their collections. Not the engine; only what the project's files call.
+// Stand-in for the chart engine: series (with custom attributes), data points, their shared attributes and their collections. Not the engine; only what the project's files call.
 using System;
 using System.Collections;
+using System.Collections.Specialized;
 using System.Drawing;
 
 namespace Dundas.Charting.WinControl
@@ -53,6 +54,41 @@ namespace Dundas.Charting.WinControl
 		public string LegendToolTip { get { return (string)Get("LegendToolTip", ""); } set { Set("LegendToolTip", value); } }
 		public string CustomAttributes { get { return (string)Get("CustomAttributes", ""); } set { Set("CustomAttributes", value); } }
 
+		// Reset and ShouldSerialize of each attribute, as the serializer calls them: an attribute is serialized when set here.
+		public void ResetAxisLabel() { this.values.Remove("AxisLabel"); } public bool ShouldSerializeAxisLabel() { return this.values.ContainsKey("AxisLabel"); }
+		public void ResetBackGradientEndColor() { this.values.Remove("BackGradientEndColor"); } public bool ShouldSerializeBackGradientEndColor() { return this.values.ContainsKey("BackGradientEndColor"); }
+		public void ResetBackGradientType() { this.values.Remove("BackGradientType"); } public bool ShouldSerializeBackGradientType() { return this.values.ContainsKey("BackGradientType"); }
+		public void ResetBackHatchStyle() { this.values.Remove("BackHatchStyle"); } public bool ShouldSerializeBackHatchStyle() { return this.values.ContainsKey("BackHatchStyle"); }
+		public void ResetBackImage() { this.values.Remove("BackImage"); } public bool ShouldSerializeBackImage() { return this.values.ContainsKey("BackImage"); }
+		public void ResetBackImageAlign() { this.values.Remove("BackImageAlign"); } public bool ShouldSerializeBackImageAlign() { return this.values.ContainsKey("BackImageAlign"); }
+		public void ResetBackImageMode() { this.values.Remove("BackImageMode"); } public bool ShouldSerializeBackImageMode() { return this.values.ContainsKey("BackImageMode"); }
+		public void ResetBackImageTranspColor() { this.values.Remove("BackImageTranspColor"); } public bool ShouldSerializeBackImageTranspColor() { return this.values.ContainsKey("BackImageTranspColor"); }
+		public void ResetBorderColor() { this.values.Remove("BorderColor"); } public bool ShouldSerializeBorderColor() { return this.values.ContainsKey("BorderColor"); }
+		public void ResetBorderStyle() { this.values.Remove("BorderStyle"); } public bool ShouldSerializeBorderStyle() { return this.values.ContainsKey("BorderStyle"); }
+		public void ResetBorderWidth() { this.values.Remove("BorderWidth"); } public bool ShouldSerializeBorderWidth() { return this.values.ContainsKey("BorderWidth"); }
+		public void ResetColor() { this.values.Remove("Color"); } public bool ShouldSerializeColor() { return this.values.ContainsKey("Color"); }
+		public void ResetFont() { this.values.Remove("Font"); } public bool ShouldSerializeFont() { return this.values.ContainsKey("Font"); }
+		public void ResetFontAngle() { this.values.Remove("FontAngle"); } public bool ShouldSerializeFontAngle() { return this.values.ContainsKey("FontAngle"); }
+		public void ResetFontColor() { this.values.Remove("FontColor"); } public bool ShouldSerializeFontColor() { return this.values.ContainsKey("FontColor"); }
+		public void ResetLabel() { this.values.Remove("Label"); } public bool ShouldSerializeLabel() { return this.values.ContainsKey("Label"); }
+		public void ResetLabelBackColor() { this.values.Remove("LabelBackColor"); } public bool ShouldSerializeLabelBackColor() { return this.values.ContainsKey("LabelBackColor"); }
+		public void ResetLabelBorderColor() { this.values.Remove("LabelBorderColor"); } public bool ShouldSerializeLabelBorderColor() { return this.values.ContainsKey("LabelBorderColor"); }
+		public void ResetLabelBorderStyle() { this.values.Remove("LabelBorderStyle"); } public bool ShouldSerializeLabelBorderStyle() { return this.values.ContainsKey("LabelBorderStyle"); }
+		public void ResetLabelBorderWidth() { this.values.Remove("LabelBorderWidth"); } public bool ShouldSerializeLabelBorderWidth() { return this.values.ContainsKey("LabelBorderWidth"); }
+		public void ResetLabelFormat() { this.values.Remove("LabelFormat"); } public bool ShouldSerializeLabelFormat() { return this.values.ContainsKey("LabelFormat"); }
+		public void ResetLabelToolTip() { this.values.Remove("LabelToolTip"); } public bool ShouldSerializeLabelToolTip() { return this.values.ContainsKey("LabelToolTip"); }
+		public void ResetLegendText() { this.values.Remove("LegendText"); } public bool ShouldSerializeLegendText() { return this.values.ContainsKey("LegendText"); }
+		public void ResetLegendToolTip() { this.values.Remove("LegendToolTip"); } public bool ShouldSerializeLegendToolTip() { return this.values.ContainsKey("LegendToolTip"); }
+		public void ResetMarkerBorderColor() { this.values.Remove("MarkerBorderColor"); } public bool ShouldSerializeMarkerBorderColor() { return this.values.ContainsKey("MarkerBorderColor"); }
+		public void ResetMarkerColor() { this.values.Remove("MarkerColor"); } public bool ShouldSerializeMarkerColor() { return this.values.ContainsKey("MarkerColor"); }
+		public void ResetMarkerImage() { this.values.Remove("MarkerImage"); } public bool ShouldSerializeMarkerImage() { return this.values.ContainsKey("MarkerImage"); }
+		public void ResetMarkerImageTranspColor() { this.values.Remove("MarkerImageTranspColor"); } public bool ShouldSerializeMarkerImageTranspColor() { return this.values.ContainsKey("MarkerImageTranspColor"); }
+		public void ResetMarkerSize() { this.values.Remove("MarkerSize"); } public bool ShouldSerializeMarkerSize() { return this.values.ContainsKey("MarkerSize"); }
+		public void ResetMarkerStyle() { this.values.Remove("MarkerStyle"); } public bool ShouldSerializeMarkerStyle() { return this.values.ContainsKey("MarkerStyle"); }
+		public void ResetShowInLegend() { this.values.Remove("ShowInLegend"); } public bool ShouldSerializeShowInLegend() { return this.values.ContainsKey("ShowInLegend"); }
+		public void ResetShowLabelAsValue() { this.values.Remove("ShowLabelAsValue"); } public bool ShouldSerializeShowLabelAsValue() { return this.values.ContainsKey("ShowLabelAsValue"); }
+		public void ResetToolTip() { this.values.Remove("ToolTip"); } public bool ShouldSerializeToolTip() { return this.values.ContainsKey("ToolTip"); }
+
 		// The custom attributes as an object, as the property grid shows them.
 		public CustomAttributes CustomAttributesEx
 		{
@@ -67,6 +103,11 @@ namespace Dundas.Charting.WinControl
 		public double[] YValues { get; set; } = new double[1];
 		public bool Empty { get; set; }
 		internal PointF positionRel = PointF.Empty;
+
+		public void ResetYValues()
+		{
+			this.YValues = new double[this.YValues.Length];
+		}
 
 		public DataPoint()
 		{
@@ -149,6 +190,7 @@ namespace Dundas.Charting.WinControl
 		public int ShadowOffset { get; set; }
 		public Color ShadowColor { get; set; } = Color.FromArgb(128, 0, 0, 0);
 		public SmartLabelsStyle SmartLabels { get; } = new SmartLabelsStyle();
+		public DataPointAttributes EmptyPointStyle { get; } = new DataPointAttributes();
 
 		public Series()
 		{
@@ -172,6 +214,61 @@ namespace Dundas.Charting.WinControl
 		public static string ConvertChartType(SeriesChartType chartType)
 		{
 			return chartType.ToString();
+		}
+
+		// ChartType as a SeriesChartType; a name no member has reads as Column.
+		public SeriesChartType Type
+		{
+			get
+			{
+				SeriesChartType type;
+				return Enum.TryParse(this.ChartType, true, out type) ? type : SeriesChartType.Column;
+			}
+			set { this.ChartType = ConvertChartType(value); }
+		}
+
+		// A custom attribute, kept in CustomAttributes as "name=value, name=value"; null when not set.
+		public string this[string name]
+		{
+			get { return (string)this.GetCustomAttributes()[name]; }
+			set
+			{
+				OrderedDictionary attributes = this.GetCustomAttributes();
+				attributes[name] = value;
+				this.SetCustomAttributes(attributes);
+			}
+		}
+
+		public bool IsAttributeSet(string name)
+		{
+			return this.GetCustomAttributes().Contains(name);
+		}
+
+		public void DeleteAttribute(string name)
+		{
+			OrderedDictionary attributes = this.GetCustomAttributes();
+			attributes.Remove(name);
+			this.SetCustomAttributes(attributes);
+		}
+
+		private OrderedDictionary GetCustomAttributes()
+		{
+			OrderedDictionary attributes = new OrderedDictionary(StringComparer.OrdinalIgnoreCase);
+			foreach (string pair in this.CustomAttributes.Split(','))
+			{
+				int index = pair.IndexOf('=');
+				if (index > 0)
+					attributes[pair.Substring(0, index).Trim()] = pair.Substring(index + 1).Trim();
+			}
+			return attributes;
+		}
+
+		private void SetCustomAttributes(OrderedDictionary attributes)
+		{
+			ArrayList pairs = new ArrayList();
+			foreach (DictionaryEntry entry in attributes)
+				pairs.Add(entry.Key + "=" + entry.Value);
+			this.CustomAttributes = string.Join(", ", (string[])pairs.ToArray(typeof(string)));
 		}
 
 		// The series keeps no chart type of its own besides ChartType, so there is nothing to reset.
@@ -238,6 +335,14 @@ namespace Dundas.Charting.WinControl
 			int index = this.List.Add(series);
 			this.chart.Invalidate();
 			return index;
+		}
+
+		public int GetIndex(string name)
+		{
+			for (int index = 0; index < this.Count; index++)
+				if (this[index].Name == name)
+					return index;
+			return -1;
 		}
 
 		public Series Add(string name)

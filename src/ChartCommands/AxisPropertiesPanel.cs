@@ -43,7 +43,7 @@ namespace ChartCommands
 		bool isTitleChanged=false;
 		bool isTitleFontChanged=false;
 		internal bool useXAxis=true;
-		Font titleFont = new Font(ChartPicture.__DefaultFontFamilyName, 8);
+		Font titleFont = new Font(ChartPicture.GetDefaultFontFamilyName(), 8);
 		private bool ignoreEvents = false;
 		private System.ComponentModel.Container components = null;
 
@@ -311,7 +311,7 @@ namespace ChartCommands
 					{
 						this.comboBoxFormat.SelectedIndex = 0;
 					}
-					else if(timeFormat[0]=='t')
+					else if(timeFormat[0]=='D')
 					{
 						this.comboBoxFormat.SelectedIndex = 1;
 					}
@@ -319,7 +319,7 @@ namespace ChartCommands
 					{
 						this.comboBoxFormat.SelectedIndex = 2;
 					}
-					else if(timeFormat[0]=='g')
+					else if(timeFormat[0]=='F')
 					{
 						this.comboBoxFormat.SelectedIndex = 3;
 					}
@@ -429,7 +429,6 @@ namespace ChartCommands
 				{
 					// Title
 					axis.Title = this.PreviewChartFirstAxis.Title;
-					this.isTitleChanged = false;
 				}
 
 				if( this.isTitleFontChanged )
@@ -1216,7 +1215,7 @@ namespace ChartCommands
 				}
 				else
 				{
-					string[] items = new string[] { "d", "t", "T", "g", "M", "Y" };
+					string[] items = new string[] { "d", "D", "T", "F", "M", "Y" };
 					format = items[this.comboBoxFormat.SelectedIndex];
 				}
 				

@@ -951,6 +951,14 @@ namespace ChartCommands
 		}
 
 		
+		private void previewChart_MouseDown(object sender, MouseEventArgs e)
+		{
+			// Start rotating the preview from its current angles
+			this.dragStartPoint=new Point(e.X,e.Y);
+			this.dragStartYAngle=this.previewChart.ChartAreas[0].Area3DStyle.YAngle;
+			this.dragStartXAngle=this.previewChart.ChartAreas[0].Area3DStyle.XAngle;
+		}
+
 		private void previewChart_MouseUp(object sender, MouseEventArgs e)
 		{
 			previewChart.Cursor=System.Windows.Forms.Cursors.Hand;
@@ -1025,7 +1033,7 @@ namespace ChartCommands
 		{
 			this.isUpdating = true;
 
-			SeriesChartType chartType = parentForm.GetChartType();
+			SeriesChartType chartType = parentForm.GetActiveChartType();
 			foreach(Series series in this.previewChart.Series)
 			{
 				series.Type = chartType;
@@ -1090,7 +1098,7 @@ namespace ChartCommands
 					}
 				}
 				
-				SeriesChartType chartType = parentForm.GetChartType();
+				SeriesChartType chartType = parentForm.GetActiveChartType();
 				foreach(Series previewSeries in this.previewChart.Series)
 				{
 					previewSeries.Type = chartType;

@@ -6,7 +6,7 @@ using System.Resources;
 using System.Runtime;
 namespace ChartCommands
 {
-    internal partial class ChartSettingsPanel : System.Windows.Forms.UserControl, IChart3DOptionsPage
+    internal partial class ChartSettingsPanel : System.Windows.Forms.UserControl, IChartPropertyPage
     {
         private void InitializeComponent()
         {

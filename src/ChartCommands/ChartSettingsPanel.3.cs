@@ -8,7 +8,7 @@ using DrawingPoint=System.Drawing.Point;
 using DrawingRectangle=System.Drawing.Rectangle;
 
 namespace ChartCommands {
-  internal partial class ChartSettingsPanel : UserControl, IChart3DOptionsPage
+  internal partial class ChartSettingsPanel : UserControl, IChartPropertyPage
   {
     private void OnShowValuesChanged(object A_1, EventArgs A_2)
     {

@@ -176,7 +176,7 @@ namespace ChartCommands
                 }
 
                 // Set preview series type
-                SeriesChartType type = parentForm.a();
+                SeriesChartType type = parentForm.GetActiveChartType();
                 foreach (Series s in ChartView.Series)
                 {
                     s.Type = type;
@@ -208,7 +208,7 @@ namespace ChartCommands
                 SmartLabelsCheckBox.Enabled = ShowValuesCheckBox.Checked && smartLabelsAllowed;
 
                 // Selected series attribute name
-                selectedAttribute = StringLookup.a("ᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ");
+                selectedAttribute = StringDecoder.a("ᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ");
                 // Get attribute type by series type
                 Type labelAlignType = typeof(LabelAlignmentAttribute);
                 if (series.Type == SeriesChartType.Bar ||
@@ -216,76 +216,76 @@ namespace ChartCommands
                     series.Type == SeriesChartType.StackedBar100 ||
                     series.Type == SeriesChartType.Gantt)
                 {
-                    selectedAttribute = StringLookup.a("ᒫᓊᓛᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ");
+                    selectedAttribute = StringDecoder.a("ᒫᓊᓛᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ");
                     labelAlignType = typeof(BarValueLabelDrawingStyle);
                 }
                 else if (series.Type == SeriesChartType.Pie ||
                          series.Type == SeriesChartType.Doughnut)
                 {
-                    selectedAttribute = StringLookup.a("ᒹᓒᓎᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ");
+                    selectedAttribute = StringDecoder.a("ᒹᓒᓎᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ");
                     labelAlignType = typeof(PieLabelStyle);
                 }
                 else if (series.Type == SeriesChartType.Funnel)
                 {
-                    selectedAttribute = StringLookup.a("ᒯᓞᓗᓗᓎᓕᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ");
+                    selectedAttribute = StringDecoder.a("ᒯᓞᓗᓗᓎᓕᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ");
                     labelAlignType = typeof(FunnelLabelStyle);
                 }
                 else if (series.Type == SeriesChartType.Pyramid)
                 {
-                    selectedAttribute = StringLookup.a("ᒹᓢᓛᓊᓖᓒᓍᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ");
+                    selectedAttribute = StringDecoder.a("ᒹᓢᓛᓊᓖᓒᓍᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ");
                     labelAlignType = typeof(FunnelLabelStyle);
                 }
                 else if (series.Type == SeriesChartType.StackedColumn ||
                          series.Type == SeriesChartType.StackedColumn100 ||
                          series.Type == SeriesChartType.RangeColumn)
                 {
-                    selectedAttribute = StringLookup.a("");
+                    selectedAttribute = StringDecoder.a("");
                     labelAlignType = null;
                 }
 
                 this.ContentGroup.Location = this.LabelOptionsGroup.Location;
-                this.LabelOptionsGroup.Visible = (selectedAttribute == StringLookup.a("ᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ"));
-                this.ContentGroup.Visible = (selectedAttribute != StringLookup.a("ᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ"));
+                this.LabelOptionsGroup.Visible = (selectedAttribute == StringDecoder.a("ᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ"));
+                this.ContentGroup.Visible = (selectedAttribute != StringDecoder.a("ᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ"));
 
-                if (selectedAttribute == StringLookup.a("ᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ"))
+                if (selectedAttribute == StringDecoder.a("ᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ"))
                 {
-                    string lableAlignmentValue = series[StringLookup.a("ᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ")];
+                    string lableAlignmentValue = series[StringDecoder.a("ᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ")];
 
                     defaultStyleRadio.Checked = true;
 
-                    if (string.Compare(lableAlignmentValue, StringLookup.a("ᒽᓘᓙ")) == 0)
+                    if (string.Compare(lableAlignmentValue, StringDecoder.a("ᒽᓘᓙ")) == 0)
                     {
                         labelStyleRadio5.Checked = true;
                     }
-                    else if (string.Compare(lableAlignmentValue, StringLookup.a("ᒽᓘᓙᒵᓎᓏᓝ")) == 0)
+                    else if (string.Compare(lableAlignmentValue, StringDecoder.a("ᒽᓘᓙᒵᓎᓏᓝ")) == 0)
                     {
                         labelStyleRadio6.Checked = true;
                     }
-                    else if (string.Compare(lableAlignmentValue, StringLookup.a("ᒽᓘᓙᒻᓒᓐᓑᓝ")) == 0)
+                    else if (string.Compare(lableAlignmentValue, StringDecoder.a("ᒽᓘᓙᒻᓒᓐᓑᓝ")) == 0)
                     {
                         labelStyleRadio4.Checked = true;
                     }
-                    else if (string.Compare(lableAlignmentValue, StringLookup.a("ᒫᓘᓝᓝᓘᓖ")) == 0)
+                    else if (string.Compare(lableAlignmentValue, StringDecoder.a("ᒫᓘᓝᓝᓘᓖ")) == 0)
                     {
                         labelStyleRadio8.Checked = true;
                     }
-                    else if (string.Compare(lableAlignmentValue, StringLookup.a("ᒫᓘᓝᓝᓘᓖᒵᓎᓏᓝ")) == 0)
+                    else if (string.Compare(lableAlignmentValue, StringDecoder.a("ᒫᓘᓝᓝᓘᓖᒵᓎᓏᓝ")) == 0)
                     {
                         labelStyleRadio9.Checked = true;
                     }
-                    else if (string.Compare(lableAlignmentValue, StringLookup.a("ᒫᓘᓝᓝᓘᓖᒻᓒᓐᓑᓝ")) == 0)
+                    else if (string.Compare(lableAlignmentValue, StringDecoder.a("ᒫᓘᓝᓝᓘᓖᒻᓒᓐᓑᓝ")) == 0)
                     {
                         labelStyleRadio7.Checked = true;
                     }
-                    else if (string.Compare(lableAlignmentValue, StringLookup.a("ᒻᓒᓐᓑᓝ")) == 0)
+                    else if (string.Compare(lableAlignmentValue, StringDecoder.a("ᒻᓒᓐᓑᓝ")) == 0)
                     {
                         labelStyleRadio1.Checked = true;
                     }
-                    else if (string.Compare(lableAlignmentValue, StringLookup.a("ᒵᓎᓏᓝ")) == 0)
+                    else if (string.Compare(lableAlignmentValue, StringDecoder.a("ᒵᓎᓏᓝ")) == 0)
                     {
                         labelStyleRadio3.Checked = true;
                     }
-                    else if (string.Compare(lableAlignmentValue, StringLookup.a("ᒬᓎᓗᓝᓎᓛ")) == 0)
+                    else if (string.Compare(lableAlignmentValue, StringDecoder.a("ᒬᓎᓗᓝᓎᓛ")) == 0)
                     {
                         labelStyleRadio2.Checked = true;
                     }
@@ -320,12 +320,12 @@ namespace ChartCommands
                 }
 
                 FormatComboBox.Items.Clear();
-                FormatComboBox.Items.Add(StringLookup.a("ᒬᓞᓛᓛᓎᓗᓌᓢ"));
-                FormatComboBox.Items.Add(StringLookup.a("ᒼᓌᓒᓎᓗᓝᓒᓏᓒᓌ"));
-                FormatComboBox.Items.Add(StringLookup.a("ᒯᓒᓡᓎᓍᒖᓙᓘᓒᓗᓝ"));
-                FormatComboBox.Items.Add(StringLookup.a("ᒰᓎᓗᓎᓛᓊᓕ"));
-                FormatComboBox.Items.Add(StringLookup.a("ᒷᓞᓖᓋᓎᓛ"));
-                FormatComboBox.Items.Add(StringLookup.a("ᒹᓎᓛᓌᓎᓗᓝ"));
+                FormatComboBox.Items.Add(StringDecoder.a("ᒬᓞᓛᓛᓎᓗᓌᓢ"));
+                FormatComboBox.Items.Add(StringDecoder.a("ᒼᓌᓒᓎᓗᓝᓒᓏᓒᓌ"));
+                FormatComboBox.Items.Add(StringDecoder.a("ᒯᓒᓡᓎᓍᒖᓙᓘᓒᓗᓝ"));
+                FormatComboBox.Items.Add(StringDecoder.a("ᒰᓎᓗᓎᓛᓊᓕ"));
+                FormatComboBox.Items.Add(StringDecoder.a("ᒷᓞᓖᓋᓎᓛ"));
+                FormatComboBox.Items.Add(StringDecoder.a("ᒹᓎᓛᓌᓎᓗᓝ"));
 
                 // Label format
                 string format = series.LabelFormat;
@@ -437,7 +437,7 @@ namespace ChartCommands
                 }
 
                 // Set preview series type
-                SeriesChartType type = parentForm.a();
+                SeriesChartType type = parentForm.GetActiveChartType();
                 foreach (Series s in ChartView.Series)
                 {
                     s.Type = type;
@@ -486,7 +486,7 @@ namespace ChartCommands
 
 
                 // Selected series attribute name
-                selectedAttribute = StringLookup.a("ᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ");
+                selectedAttribute = StringDecoder.a("ᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ");
                 // Get attribute type by series type
                 Type labelAlignType = typeof(LabelAlignmentAttribute);
                 if (series.Type == SeriesChartType.Bar ||
@@ -494,88 +494,88 @@ namespace ChartCommands
                     series.Type == SeriesChartType.StackedBar100 ||
                     series.Type == SeriesChartType.Gantt)
                 {
-                    selectedAttribute = StringLookup.a("ᒫᓊᓛᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ");
+                    selectedAttribute = StringDecoder.a("ᒫᓊᓛᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ");
                     labelAlignType = typeof(BarValueLabelDrawingStyle);
                 }
                 else if (series.Type == SeriesChartType.Pie ||
                          series.Type == SeriesChartType.Doughnut)
                 {
-                    selectedAttribute = StringLookup.a("ᒹᓒᓎᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ");
+                    selectedAttribute = StringDecoder.a("ᒹᓒᓎᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ");
                     labelAlignType = typeof(PieLabelStyle);
                 }
                 else if (series.Type == SeriesChartType.Funnel)
                 {
-                    selectedAttribute = StringLookup.a("ᒯᓞᓗᓗᓎᓕᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ");
+                    selectedAttribute = StringDecoder.a("ᒯᓞᓗᓗᓎᓕᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ");
                     labelAlignType = typeof(FunnelLabelStyle);
                 }
                 else if (series.Type == SeriesChartType.Pyramid)
                 {
-                    selectedAttribute = StringLookup.a("ᒹᓢᓛᓊᓖᓒᓍᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ");
+                    selectedAttribute = StringDecoder.a("ᒹᓢᓛᓊᓖᓒᓍᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ");
                     labelAlignType = typeof(FunnelLabelStyle);
                 }
                 else if (series.Type == SeriesChartType.StackedColumn ||
                          series.Type == SeriesChartType.StackedColumn100 ||
                          series.Type == SeriesChartType.RangeColumn)
                 {
-                    selectedAttribute = StringLookup.a("");
+                    selectedAttribute = StringDecoder.a("");
                     labelAlignType = null;
                 }
 
                 // Attribute values of the style buttons
-                defaultStyleRadio.Tag = StringLookup.a("ᒪᓞᓝᓘ");
-                labelStyleRadio5.Tag = StringLookup.a("ᒽᓘᓙ");
-                labelStyleRadio4.Tag = StringLookup.a("ᒽᓘᓙᒻᓒᓐᓑᓝ");
-                labelStyleRadio6.Tag = StringLookup.a("ᒽᓘᓙᒵᓎᓏᓝ");
-                labelStyleRadio8.Tag = StringLookup.a("ᒫᓘᓝᓝᓘᓖ");
-                labelStyleRadio9.Tag = StringLookup.a("ᒫᓘᓝᓝᓘᓖᒵᓎᓏᓝ");
-                labelStyleRadio7.Tag = StringLookup.a("ᒫᓘᓝᓝᓘᓖᒻᓒᓐᓑᓝ");
-                labelStyleRadio1.Tag = StringLookup.a("ᒻᓒᓐᓑᓝ");
-                labelStyleRadio3.Tag = StringLookup.a("ᒵᓎᓏᓝ");
-                labelStyleRadio2.Tag = StringLookup.a("ᒬᓎᓗᓝᓎᓛ");
+                defaultStyleRadio.Tag = StringDecoder.a("ᒪᓞᓝᓘ");
+                labelStyleRadio5.Tag = StringDecoder.a("ᒽᓘᓙ");
+                labelStyleRadio4.Tag = StringDecoder.a("ᒽᓘᓙᒻᓒᓐᓑᓝ");
+                labelStyleRadio6.Tag = StringDecoder.a("ᒽᓘᓙᒵᓎᓏᓝ");
+                labelStyleRadio8.Tag = StringDecoder.a("ᒫᓘᓝᓝᓘᓖ");
+                labelStyleRadio9.Tag = StringDecoder.a("ᒫᓘᓝᓝᓘᓖᒵᓎᓏᓝ");
+                labelStyleRadio7.Tag = StringDecoder.a("ᒫᓘᓝᓝᓘᓖᒻᓒᓐᓑᓝ");
+                labelStyleRadio1.Tag = StringDecoder.a("ᒻᓒᓐᓑᓝ");
+                labelStyleRadio3.Tag = StringDecoder.a("ᒵᓎᓏᓝ");
+                labelStyleRadio2.Tag = StringDecoder.a("ᒬᓎᓗᓝᓎᓛ");
 
                 this.ContentGroup.Location = this.LabelOptionsGroup.Location;
-                this.LabelOptionsGroup.Visible = (selectedAttribute == StringLookup.a("ᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ"));
-                this.ContentGroup.Visible = (selectedAttribute != StringLookup.a("ᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ"));
+                this.LabelOptionsGroup.Visible = (selectedAttribute == StringDecoder.a("ᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ"));
+                this.ContentGroup.Visible = (selectedAttribute != StringDecoder.a("ᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ"));
 
-                if (selectedAttribute == StringLookup.a("ᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ"))
+                if (selectedAttribute == StringDecoder.a("ᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ"))
                 {
-                    string lableAlignmentValue = series[StringLookup.a("ᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ")];
+                    string lableAlignmentValue = series[StringDecoder.a("ᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ")];
 
                     defaultStyleRadio.Checked = true;
 
-                    if (string.Compare(lableAlignmentValue, StringLookup.a("ᒽᓘᓙ")) == 0)
+                    if (string.Compare(lableAlignmentValue, StringDecoder.a("ᒽᓘᓙ")) == 0)
                     {
                         labelStyleRadio5.Checked = true;
                     }
-                    else if (string.Compare(lableAlignmentValue, StringLookup.a("ᒽᓘᓙᒵᓎᓏᓝ")) == 0)
+                    else if (string.Compare(lableAlignmentValue, StringDecoder.a("ᒽᓘᓙᒵᓎᓏᓝ")) == 0)
                     {
                         labelStyleRadio6.Checked = true;
                     }
-                    else if (string.Compare(lableAlignmentValue, StringLookup.a("ᒽᓘᓙᒻᓒᓐᓑᓝ")) == 0)
+                    else if (string.Compare(lableAlignmentValue, StringDecoder.a("ᒽᓘᓙᒻᓒᓐᓑᓝ")) == 0)
                     {
                         labelStyleRadio4.Checked = true;
                     }
-                    else if (string.Compare(lableAlignmentValue, StringLookup.a("ᒫᓘᓝᓝᓘᓖ")) == 0)
+                    else if (string.Compare(lableAlignmentValue, StringDecoder.a("ᒫᓘᓝᓝᓘᓖ")) == 0)
                     {
                         labelStyleRadio8.Checked = true;
                     }
-                    else if (string.Compare(lableAlignmentValue, StringLookup.a("ᒫᓘᓝᓝᓘᓖᒵᓎᓏᓝ")) == 0)
+                    else if (string.Compare(lableAlignmentValue, StringDecoder.a("ᒫᓘᓝᓝᓘᓖᒵᓎᓏᓝ")) == 0)
                     {
                         labelStyleRadio9.Checked = true;
                     }
-                    else if (string.Compare(lableAlignmentValue, StringLookup.a("ᒫᓘᓝᓝᓘᓖᒻᓒᓐᓑᓝ")) == 0)
+                    else if (string.Compare(lableAlignmentValue, StringDecoder.a("ᒫᓘᓝᓝᓘᓖᒻᓒᓐᓑᓝ")) == 0)
                     {
                         labelStyleRadio7.Checked = true;
                     }
-                    else if (string.Compare(lableAlignmentValue, StringLookup.a("ᒻᓒᓐᓑᓝ")) == 0)
+                    else if (string.Compare(lableAlignmentValue, StringDecoder.a("ᒻᓒᓐᓑᓝ")) == 0)
                     {
                         labelStyleRadio1.Checked = true;
                     }
-                    else if (string.Compare(lableAlignmentValue, StringLookup.a("ᒵᓎᓏᓝ")) == 0)
+                    else if (string.Compare(lableAlignmentValue, StringDecoder.a("ᒵᓎᓏᓝ")) == 0)
                     {
                         labelStyleRadio3.Checked = true;
                     }
-                    else if (string.Compare(lableAlignmentValue, StringLookup.a("ᒬᓎᓗᓝᓎᓛ")) == 0)
+                    else if (string.Compare(lableAlignmentValue, StringDecoder.a("ᒬᓎᓗᓝᓎᓛ")) == 0)
                     {
                         labelStyleRadio2.Checked = true;
                     }
@@ -610,12 +610,12 @@ namespace ChartCommands
                 }
 
                 FormatComboBox.Items.Clear();
-                FormatComboBox.Items.Add(StringLookup.a("ᒬᓞᓛᓛᓎᓗᓌᓢ"));
-                FormatComboBox.Items.Add(StringLookup.a("ᒼᓌᓒᓎᓗᓝᓒᓏᓒᓌ"));
-                FormatComboBox.Items.Add(StringLookup.a("ᒯᓒᓡᓎᓍᒖᓙᓘᓒᓗᓝ"));
-                FormatComboBox.Items.Add(StringLookup.a("ᒰᓎᓗᓎᓛᓊᓕ"));
-                FormatComboBox.Items.Add(StringLookup.a("ᒷᓞᓖᓋᓎᓛ"));
-                FormatComboBox.Items.Add(StringLookup.a("ᒹᓎᓛᓌᓎᓗᓝ"));
+                FormatComboBox.Items.Add(StringDecoder.a("ᒬᓞᓛᓛᓎᓗᓌᓢ"));
+                FormatComboBox.Items.Add(StringDecoder.a("ᒼᓌᓒᓎᓗᓝᓒᓏᓒᓌ"));
+                FormatComboBox.Items.Add(StringDecoder.a("ᒯᓒᓡᓎᓍᒖᓙᓘᓒᓗᓝ"));
+                FormatComboBox.Items.Add(StringDecoder.a("ᒰᓎᓗᓎᓛᓊᓕ"));
+                FormatComboBox.Items.Add(StringDecoder.a("ᒷᓞᓖᓋᓎᓛ"));
+                FormatComboBox.Items.Add(StringDecoder.a("ᒹᓎᓛᓌᓎᓗᓝ"));
 
                 // Label format
                 string format = series.LabelFormat;

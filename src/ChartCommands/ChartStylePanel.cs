@@ -71,7 +71,7 @@ namespace ChartCommands
 		/// <summary>
 		/// 已排队进行应用的字体。
 		/// </summary>
-		private Font textFont = new Font(ChartPicture.bqp(), 8.0F);
+		private Font textFont = new Font(ChartPicture.GetDefaultFontFamilyName(), 8.0F);
 
 		/// <summary>
 		/// 表示是否已修改面板背景颜色、渐变或阴影样式。
@@ -1292,7 +1292,7 @@ namespace ChartCommands
 				Brush gradBrush = null;
 				if (gradientType != GradientType.None)
 				{
-					gradBrush = this.currentChart.bin.agg.amr.a(e.Bounds, this.backColor, this.backGradientEndColor, gradientType);
+					gradBrush = new ChartGraphics(null).GetGradientBrush(e.Bounds, this.backColor, this.backGradientEndColor, gradientType);
 				}
 				else
 				{
@@ -1334,7 +1334,7 @@ namespace ChartCommands
 				Brush gradBrush = null;
 				if (chartHatchStyle != ChartHatchStyle.None)
 				{
-					gradBrush = this.currentChart.bin.agg.amr.a(chartHatchStyle, this.backColor, this.backGradientEndColor);
+					gradBrush = new ChartGraphics(null).GetHatchBrush(chartHatchStyle, this.backColor, this.backGradientEndColor);
 				}
 				else
 				{

@@ -47,6 +47,7 @@ namespace ChartCommands {
 			Register(new CopyCommand());
 			Register(new PasteCommand());
 			Register(new DeleteCommand());
+			Register(new PropertiesCommand());
 			Register(new LoadCommand(ChartCommandType.LoadGroup));
 			Register(new LoadCommand(ChartCommandType.LoadAll));
 			Register(new LoadCommand(ChartCommandType.LoadAppearance));

@@ -183,7 +183,7 @@ namespace ChartCommands
 				{
 					try
 					{
-						StringDictionary sd = ChartCommand.bnd(values);
+						StringDictionary sd = ChartCommand.ParseParameters(values);
 						if (sd.ContainsKey("Parameters"))
 						{
 							string text = sd["Parameters"];

@@ -3,11 +3,6 @@ namespace ChartCommands
 	using System.Collections;
 	using System.IO;
 	using Dundas.Charting.WinControl;
-	using Dundas.Charting.WinControl.Chart3D;
-	using Dundas.Charting.WinControl.Data;
-	using Dundas.Charting.WinControl.Data.Formulas;
-	using Dundas.Charting.WinControl.UI;
-	using Dundas.Charting.WinControl.UI.ImageEditor;
 	using Dundas.Charting.WinControl.Utilities;
 
 	internal partial class Placeholder
@@ -20,6 +15,30 @@ namespace ChartCommands
 		internal static void ReadPropertyTo(object A_0, short A_1, string A_2, BinaryReader A_3)
 		{
 			ChartCommands.Placeholder.a(A_0, A_1, true, A_2, A_3);
+		}
+
+		/// <summary>
+		/// Reads or writes the property of an object that a SerializableProperties code names.
+		/// Reading gives null where the object has no such property; writing takes the value as an
+		/// invariant-culture string and leaves the property as it is for a null string.
+		/// </summary>
+		internal static object a(object target, short propertyId, bool write, string value, BinaryReader reader)
+		{
+			string name = System.Enum.GetName(typeof(SerializableProperties), (int)propertyId);
+			System.ComponentModel.PropertyDescriptor property = (name == null) ? null : System.ComponentModel.TypeDescriptor.GetProperties(target)[name];
+			if (property == null)
+			{
+				return null;
+			}
+			if (!write)
+			{
+				return property.GetValue(target);
+			}
+			if (value != null)
+			{
+				property.SetValue(target, property.Converter.ConvertFromInvariantString(value));
+			}
+			return null;
 		}
 
 		internal static SerializableProperties[] PropertySetBif;
@@ -111,5 +130,15 @@ namespace ChartCommands
 		internal static SerializableProperties[] PropertySetUpperR;
 
 		internal static Hashtable LoadedPropertyCache;
+	}
+
+	/// <summary>
+	/// The invariant texts of true and false, as Placeholder.a reads them for a bool property.
+	/// </summary>
+	internal static class bO
+	{
+		internal static string r = bool.TrueString;
+
+		internal static string q = bool.FalseString;
 	}
 }

@@ -87,5 +87,39 @@ namespace ChartCommands
 		internal FinancialIndicatorCommand(ChartCommandType type) : base(type)
 		{
 		}
+
+		/// <summary>
+		/// Text of a formula in lists: the command's menu text.
+		/// </summary>
+		internal static string a(ChartCommandType type)
+		{
+			return new FinancialIndicatorCommand(type).GetText();
+		}
+
+		/// <summary>
+		/// Legend text of a formula's series, before the source series name.
+		/// </summary>
+		internal static string c(ChartCommandType type)
+		{
+			return a(type);
+		}
+
+		/// <summary>
+		/// Y values per point a formula needs: high, low and close for the typical price and
+		/// the weighted close, high and low for the median price, one value for the others.
+		/// </summary>
+		internal static int bni(ChartCommandType type)
+		{
+			switch (type)
+			{
+				case ChartCommandType.TypicalPrice:
+				case ChartCommandType.WeightedClose:
+					return 3;
+				case ChartCommandType.MedianPrice:
+					return 2;
+				default:
+					return 1;
+			}
+		}
 	}
 }

@@ -84,6 +84,11 @@ namespace Dundas.Charting.WinControl
         // Event sink
         internal ChartEventSink eventSink = null;
 
+        /// <summary>
+        /// Series the commands derived from other series (indicators, error bars).
+        /// </summary>
+        internal ChartCommands3.DerivedSeriesList sc = new ChartCommands3.DerivedSeriesList();
+
 		/// <summary>
 		/// Flag: Has Dispose already been called?
 		/// </summary>

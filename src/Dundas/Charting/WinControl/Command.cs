@@ -159,6 +159,30 @@ namespace Dundas.Charting.WinControl
 			return this.IsPredefined() ? CommandRegistry.GetCommand(this.commandType) : null;
 		}
 
+		#region Serializer support
+
+		// What the serializer resets and writes: only what the user changed.
+		public void ResetCommandType() { this.commandType = 0; }
+		public bool ShouldSerializeSubCommands() { return this.subCommands.ShouldSerializeFromDesigner(); }
+		public void ResetIndex() { this.imageIndex = -1; }
+		public bool ShouldSerializeIndex() { return false; }
+		public bool ShouldSerializeText() { return this.text != null; }
+		public void ResetDescription() { this.description = null; }
+		public bool ShouldSerializeDescription() { return this.description != null; }
+		public bool ShouldSerializeImage() { return this.image != null; }
+		public void ResetUseLastSubCommand() { this.useLastSubCommand = false; }
+		public bool ShouldSerializeUseLastSubCommand() { return this.useLastSubCommand; }
+		public void ResetEnabled() { this.enabled = true; }
+		public bool ShouldSerializeEnabled() { return !this.enabled; }
+
+		// The supported elements and popup style come from the command type and are not stored.
+		public void ResetSupportedElements() { }
+		public bool ShouldSerializeSupportedElements() { return false; }
+		public void ResetPopupStyle() { }
+		public bool ShouldSerializePopupStyle() { return false; }
+
+		#endregion
+
 		internal int GetImageIndex()
 		{
 			return this.ImageIndex;

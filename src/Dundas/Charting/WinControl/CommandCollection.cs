@@ -43,6 +43,11 @@ namespace Dundas.Charting.WinControl
 		/// <summary>
 		/// Finds a command, or one of its sub-commands, by name.
 		/// </summary>
+		public Command FindCommand(ChartCommandType commandType)
+		{
+			return this.FindCommand(commandType.ToString());
+		}
+
 		public Command FindCommand(string name)
 		{
 			foreach (Command command in this.List)

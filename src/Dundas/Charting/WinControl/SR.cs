@@ -3,7 +3,7 @@ using System;
 namespace Dundas.Charting.WinControl
 {
 	/// <summary>
-	/// Messages and default parameter strings of the command UI.
+	/// Messages, default parameter strings and designer texts of the command UI.
 	/// </summary>
 	internal static class SR
 	{
@@ -16,6 +16,27 @@ namespace Dundas.Charting.WinControl
 		{
 			get { return "The context menu can be built only after the chart is displayed."; }
 		}
+
+		// Names of the axis label formats on the axis page: the numeric format letters and the date formats.
+		internal static string DesignerStringAxisFormatValue(string formatLetter)
+		{
+			switch (formatLetter)
+			{
+				case "C": return "Currency";
+				case "E": return "Scientific";
+				case "F": return "Fixed point";
+				case "G": return "General";
+				case "N": return "Number";
+				default: return "Percent";
+			}
+		}
+
+		internal static string DesignerStringAxisFormatShortDate { get { return "Short date"; } }
+		internal static string DesignerStringAxisFormatLongDate { get { return "Long date"; } }
+		internal static string DesignerStringAxisFormatLongTime { get { return "Long time"; } }
+		internal static string DesignerStringAxisFormatFullDateTime { get { return "Full date and time"; } }
+		internal static string DesignerStringAxisFormatMonth { get { return "Month"; } }
+		internal static string DesignerStringAxisFormatYear { get { return "Year"; } }
 
 		// Parameters of the default items: the default commands take none.
 		internal static string CommandUICollectionOnCommandMessageCommandElementAddedParameters { get { return string.Empty; } }

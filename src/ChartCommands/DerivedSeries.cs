@@ -1,0 +1,71 @@
+using System;
+using System.Collections;
+using Dundas.Charting.WinControl;
+
+namespace ChartCommands3
+{
+	/// <summary>
+	/// A series that a command derived from a source series (an indicator or error bars):
+	/// the source, the command, the derived series and the parameters it was made with.
+	/// </summary>
+	internal class CommandResult
+	{
+		internal Series a;
+		internal ChartCommandType commandType;
+		internal Series b;
+		internal string parameters = string.Empty;
+	}
+
+	/// <summary>
+	/// The series the chart's commands derived from other series.
+	/// </summary>
+	internal class DerivedSeriesList
+	{
+		internal ArrayList results = new ArrayList();
+
+		/// <summary>
+		/// The source of a derived series; null when the series was not made by a command.
+		/// </summary>
+		internal Series bok(Series series)
+		{
+			foreach (CommandResult result in this.results)
+			{
+				if (result.b == series)
+				{
+					return result.a;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// The series a command made from a source series; null when it made none.
+		/// </summary>
+		internal CommandResult a(Series source, ChartCommandType commandType)
+		{
+			foreach (CommandResult result in this.results)
+			{
+				if (result.a == source && result.commandType == commandType)
+				{
+					return result;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// The parameters a derived series was made with; empty when it was not made by a command.
+		/// </summary>
+		internal string bol(Series series)
+		{
+			foreach (CommandResult result in this.results)
+			{
+				if (result.b == series)
+				{
+					return result.parameters;
+				}
+			}
+			return string.Empty;
+		}
+	}
+}
