@@ -28,14 +28,8 @@ namespace ChartCommands3
 		/// </summary>
 		internal Series bok(Series series)
 		{
-			foreach (CommandResult result in this.results)
-			{
-				if (result.b == series)
-				{
-					return result.a;
-				}
-			}
-			return null;
+			CommandResult result = this.FindDerived(series);
+			return (result != null) ? result.a : null;
 		}
 
 		/// <summary>
@@ -58,14 +52,20 @@ namespace ChartCommands3
 		/// </summary>
 		internal string bol(Series series)
 		{
+			CommandResult result = this.FindDerived(series);
+			return (result != null) ? result.parameters : string.Empty;
+		}
+
+		private CommandResult FindDerived(Series series)
+		{
 			foreach (CommandResult result in this.results)
 			{
 				if (result.b == series)
 				{
-					return result.parameters;
+					return result;
 				}
 			}
-			return string.Empty;
+			return null;
 		}
 	}
 }
