@@ -140,6 +140,7 @@ namespace ChartCommands {
           fs.FontColor=ci.bey;
         }
       }
+      ci.Dispose();
       return;
     }
 
