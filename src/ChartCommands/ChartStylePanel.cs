@@ -158,8 +158,7 @@ namespace ChartCommands
 						((Dundas.Charting.WinControl.Series)target).Type == Dundas.Charting.WinControl.SeriesChartType.Polar ||
 						((Dundas.Charting.WinControl.Series)target).Type == Dundas.Charting.WinControl.SeriesChartType.Spline ||
 						((Dundas.Charting.WinControl.Series)target).Type == Dundas.Charting.WinControl.SeriesChartType.StepLine ||
-						((Dundas.Charting.WinControl.Series)target).Type == Dundas.Charting.WinControl.SeriesChartType.Stock ||
-						((Dundas.Charting.WinControl.Series)target).Type == Dundas.Charting.WinControl.SeriesChartType.ThreeLineBreak)
+						((Dundas.Charting.WinControl.Series)target).Type == Dundas.Charting.WinControl.SeriesChartType.Stock)
 					{
 						Placeholder.ReadPropertyTo(target, -14856, sTmp, null);
 					}
@@ -1306,7 +1305,10 @@ namespace ChartCommands
 
 				// Draw text
 				Rectangle textRect = new Rectangle(e.Bounds.X + 25, e.Bounds.Y, e.Bounds.Width - 22, e.Bounds.Height);
-				e.Graphics.DrawString(this.cbGradientType.Items[e.Index].ToString(), this.cbGradientType.Font, new SolidBrush(e.ForeColor), textRect);
+				using (SolidBrush textBrush = new SolidBrush(e.ForeColor))
+				{
+					e.Graphics.DrawString(this.cbGradientType.Items[e.Index].ToString(), this.cbGradientType.Font, textBrush, textRect);
+				}
 			}
 			e.DrawFocusRectangle();
 		}
@@ -1348,7 +1350,10 @@ namespace ChartCommands
 
 				// Draw text
 				Rectangle textRect = new Rectangle(e.Bounds.X + 25, e.Bounds.Y, e.Bounds.Width - 22, e.Bounds.Height);
-				e.Graphics.DrawString(this.cbHatchStyle.Items[e.Index].ToString(), this.cbHatchStyle.Font, new SolidBrush(e.ForeColor), textRect);
+				using (SolidBrush textBrush = new SolidBrush(e.ForeColor))
+				{
+					e.Graphics.DrawString(this.cbHatchStyle.Items[e.Index].ToString(), this.cbHatchStyle.Font, textBrush, textRect);
+				}
 			}
 			e.DrawFocusRectangle();
 		}
