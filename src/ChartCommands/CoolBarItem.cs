@@ -712,8 +712,8 @@ namespace ChartCommands
             SetImageId(imageID);
             SetShowImage(showImage);
             SetButtonStyle(buttonStyle);
-            if (GetButtonStyle() == Dundas.Charting.WinControl.ToolBox.CoolBarButtonStyle.DropDown ||
-                 GetButtonStyle() == Dundas.Charting.WinControl.ToolBox.CoolBarButtonStyle.DropButton)
+            if (imageDrop == null && (GetButtonStyle() == Dundas.Charting.WinControl.ToolBox.CoolBarButtonStyle.DropDown ||
+                 GetButtonStyle() == Dundas.Charting.WinControl.ToolBox.CoolBarButtonStyle.DropButton))
             {
                 imageDrop = CoolBarImageHelper.LoadEmbeddedImage(StringDecoder.Decode("ᒭᓛᓘᓙᒭᓘᓠᓗ"));
             }
@@ -1090,6 +1090,7 @@ namespace ChartCommands
                         if (Enabled == true) e.Graphics.DrawImageUnscaled(imageDrop, dropLocation.X, dropLocation.Y);
                         else ControlPaint.DrawImageDisabled(e.Graphics, imageDrop, dropLocation.X, dropLocation.Y, BackColor);
                     }
+                format.Dispose();
             }
         }
 
