@@ -380,7 +380,9 @@ namespace ChartCommands
             if (_menuItem.DefaultItem)
             {
                 // set to bold font
-                font = new Font(font, font.Style | FontStyle.Bold);
+                Font menuFont = font;
+                font = new Font(menuFont, menuFont.Style | FontStyle.Bold);
+                menuFont.Dispose();
             }
 
             // create the text string format
