@@ -228,7 +228,10 @@ namespace ChartCommands
 						backgroundSize.Height += labelSize.Height / 8f;
 						backgroundSize.Width += backgroundSize.Width / (float) labelText.Length;
 						backgroundRect = new RectangleF(labelPosition.X - backgroundSize.Width / 2f, labelPosition.Y - backgroundSize.Height / 2f - labelSize.Height / 10f, backgroundSize.Width, backgroundSize.Height);
-						graph.a(common, labelText, point.Font, new SolidBrush(point.FontColor), labelPosition, format, labelAngle, backgroundRect, point.LabelBackColor, point.LabelBorderColor, point.LabelBorderWidth, point.LabelBorderStyle, series, point, pointIndex);
+						using (SolidBrush labelBrush = new SolidBrush(point.FontColor))
+						{
+							graph.a(common, labelText, point.Font, labelBrush, labelPosition, format, labelAngle, backgroundRect, point.LabelBackColor, point.LabelBorderColor, point.LabelBorderWidth, point.LabelBorderStyle, series, point, pointIndex);
+						}
 					}
 				}
 			}
@@ -355,7 +358,7 @@ namespace ChartCommands
 					series.SmartLabels.MovingDirection = oldMovingDirection;
 					labelAngle = 0;
 				}
-				if (!labelPosition.IsEmpty)
+				if (!labelPosition.IsEmpty && labelText.Trim().Length != 0)
 				{
 					if (labelSize.IsEmpty)
 					{
@@ -366,7 +369,10 @@ namespace ChartCommands
 					backgroundSize.Height += labelSize.Height / 8f;
 					backgroundSize.Width += backgroundSize.Width / (float) labelText.Length;
 					backgroundRect = new RectangleF(labelPosition.X - backgroundSize.Width / 2f, labelPosition.Y - backgroundSize.Height / 2f - labelSize.Height / 10f, backgroundSize.Width, backgroundSize.Height);
-					graph.a(common, labelText, point.Font, new SolidBrush(point.FontColor), labelPosition, format, labelAngle, backgroundRect, point.LabelBackColor, point.LabelBorderColor, point.LabelBorderWidth, point.LabelBorderStyle, series, point, pointIndex);
+					using (SolidBrush labelBrush = new SolidBrush(point.FontColor))
+					{
+						graph.a(common, labelText, point.Font, labelBrush, labelPosition, format, labelAngle, backgroundRect, point.LabelBackColor, point.LabelBorderColor, point.LabelBorderWidth, point.LabelBorderStyle, series, point, pointIndex);
+					}
 				}
 			}
 			graph.Clip = oldClip;
