@@ -110,6 +110,7 @@ namespace ChartCommands
 			this.context = context;
 
 			// Select default first (no error bars)
+			this.suppressEvents = true;
 			radioButtonNone.Checked = true;
 
 			// Series the error bars are calculated for
@@ -270,27 +271,27 @@ namespace ChartCommands
 							string calculationMethod = "";
 							if(this.radioButtonPercentage.Checked)
 							{
-                                calculationMethod = "ErrorBarStyle=Percentage ";
+                                calculationMethod = "ErrorBarStyle=Percentage(";
 								calculationMethod += ((int)this.numericUpDownPercentage.Value).ToString(System.Globalization.CultureInfo.InvariantCulture);
-								calculationMethod += "; ";
+								calculationMethod += "); ";
 							}
 							else if(this.radioButtonStandardErrorPercentage.Checked)
 							{
-                                calculationMethod = "ErrorBarStyle=StandardErrorPercentage ";
+                                calculationMethod = "ErrorBarStyle=StandardErrorPercentage(";
 								calculationMethod += ((int)this.numericUpDownStandardErrorPercentage.Value).ToString(System.Globalization.CultureInfo.InvariantCulture);
-								calculationMethod += "; ";
+								calculationMethod += "); ";
 							}
 							else if(this.radioButtonStandardDeviation.Checked)
 							{
-                                calculationMethod = "ErrorBarStyle=StandardDeviation ";
+                                calculationMethod = "ErrorBarStyle=StandardDeviation(";
 								calculationMethod += ((double)this.numericUpDownStandardDeviation.Value).ToString(System.Globalization.CultureInfo.InvariantCulture);
-								calculationMethod += "; ";
+								calculationMethod += "); ";
 							}
 							else if(this.radioButtonStandardError.Checked)
 							{
-                                calculationMethod = "ErrorBarStyle=StandardError ";
+                                calculationMethod = "ErrorBarStyle=StandardError(";
 								calculationMethod += ((double)this.numericUpDownStandardError.Value).ToString(System.Globalization.CultureInfo.InvariantCulture);
-								calculationMethod += "; ";
+								calculationMethod += "); ";
 							}
 							param += calculationMethod;
 							param += "ControlSeries=" + this.sourceSeries.Name;
