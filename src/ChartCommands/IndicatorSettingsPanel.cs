@@ -6,6 +6,7 @@ using System.Resources;
 using System.Drawing.Imaging;
 using Dundas.Charting.WinControl;
 using System.Collections.Specialized;
+using System.Globalization;
 namespace ChartCommands
 {  
 	internal class IndicatorSettingsPanel : System.Windows.Forms.UserControl, IChart3DOptionsPage
@@ -190,11 +191,11 @@ namespace ChartCommands
 							string[] param = text.Split(new char[] { ',' });
 							if (param.Length > 0)
 							{
-								periodUpDown.Value = (decimal) double.Parse(param[0]);
+								periodUpDown.Value = (decimal) double.Parse(param[formulaListBox.SelectedIndex == 10 && param.Length > 1 ? 1 : 0], CultureInfo.InvariantCulture);
 							}
 							if (param.Length > 1)
 							{
-								double num = double.Parse(param[1]);
+								double num = double.Parse(param[formulaListBox.SelectedIndex == 10 ? 0 : 1], CultureInfo.InvariantCulture);
 								if (formulaListBox.SelectedIndex == 10)
 								{
 									degreeUpDown.Value = (decimal) num;
@@ -230,6 +231,10 @@ namespace ChartCommands
 				}
 				periodUpDown.Value = (decimal) period;
 			}
+			if (indicatorSeries != null)
+			{
+				autoLegendCheckBox.Checked = true;
+			}
 			updating = false;
 			this.UpdateControls();
 			updating = true;
@@ -247,6 +252,12 @@ namespace ChartCommands
 			}
 			updating = false;
 			this.UpdateControls();
+			if (indicatorSeries != null && !autoLegendCheckBox.Checked)
+			{
+				updating = true;
+				legendTextBox.Text = indicatorSeries.LegendText;
+				updating = false;
+			}
 		}
 
 		public void ApplyChanges()
@@ -281,11 +292,11 @@ namespace ChartCommands
 								}
 								if (envelopePercentUpDown.Enabled)
 								{
-									text = text + ((double) envelopePercentUpDown.Value).ToString() + ",";
+									text = text + ((double) envelopePercentUpDown.Value).ToString(CultureInfo.InvariantCulture) + ",";
 								}
 								if (deviationUpDown.Enabled)
 								{
-									text = text + ((double) deviationUpDown.Value).ToString() + ",";
+									text = text + ((double) deviationUpDown.Value).ToString(CultureInfo.InvariantCulture) + ",";
 								}
 								text = text.TrimEnd(new char[] { ',', '\\' });
 								com.Execute(sourceSeries, "Parameters=" + text);
@@ -737,8 +748,10 @@ namespace ChartCommands
 					e.Bounds.X + 22, e.Bounds.Y, 
 					e.Bounds.Width - 19, 
 					e.Bounds.Height);
-				e.Graphics.DrawString(str, formulaListBox.Font, new 
-					SolidBrush(color), rect);
+				using (SolidBrush brush = new SolidBrush(color))
+				{
+					e.Graphics.DrawString(str, formulaListBox.Font, brush, rect);
+				}
 			}
 			e.DrawFocusRectangle();
 		}
