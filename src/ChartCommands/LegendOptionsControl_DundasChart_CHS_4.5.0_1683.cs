@@ -76,7 +76,6 @@ namespace ChartCommands
 				{
 					l.DockToChartArea = "(None)";
 				}
-				this._dockIsChanged = false;
 			}
 			
 			// Check style
@@ -161,7 +160,6 @@ namespace ChartCommands
 					l.Docking	= Dundas.Charting.WinControl.LegendDocking.Left;
 					l.Alignment	= System.Drawing.StringAlignment.Far;
 				}
-				this._isAlignmentChanged = false;	
 			}
 		}
 
@@ -328,6 +326,7 @@ namespace ChartCommands
 			this._dataIsChanged = false;
 			this._dockIsChanged = false;
 			this._isStyleChanged = false;
+			this._isAlignmentChanged = false;
 		}
 		private void Check_Changed(object sender, System.EventArgs e)
 		{
