@@ -87,7 +87,10 @@ namespace ChartCommands
 				{
 					path.AddLine(firstPoint, cornerPoint);
 					path.AddLine(cornerPoint, secondPoint);
-					path.Widen(new Pen(point.Color, point.BorderWidth + 2));
+					using (Pen widenPen = new Pen(point.Color, point.BorderWidth + 2))
+					{
+						path.Widen(widenPen);
+					}
 				}
 				catch (Exception)
 				{
