@@ -71,11 +71,13 @@ namespace ChartCommands
             if ((fileName != string.Empty) || this.SelectFile(ref fileName))
             {
                 FileStream stream = null;
+                string serializableContent = chart.Serializer.SerializableContent;
+                string nonSerializableContent = chart.Serializer.NonSerializableContent;
+                SerializationContent content = chart.Serializer.Content;
+                bool templateMode = chart.Serializer.TemplateMode;
                 try
                 {
                     stream = File.Open(fileName, FileMode.Open, FileAccess.Read);
-                    string serializableContent = chart.Serializer.SerializableContent;
-                    string nonSerializableContent = chart.Serializer.NonSerializableContent;
                     chart.Serializer.Content = appearanceOnly ? SerializationContent.Appearance : SerializationContent.All;
                     chart.Serializer.TemplateMode = appearanceOnly;
                     chart.Serializer.NonSerializableContent = StringDecoder.Decode("ᒬᓑᓊᓛᓝᒗᓀᓒᓍᓝᓑᒕᒉᒬᓑᓊᓛᓝᒗᒱᓎᓒᓐᓑᓝᒕᒉᒬᓑᓊᓛᓝᒗᒼᓒᓣᓎᒕᒉᒬᓑᓊᓛᓝᒗᒾᒲᒕᒉᒬᓑᓊᓛᓝᒾᒲᒗᒓᒕᒉᒽᓘᓘᓕᓋᓊᓛᒪᓝᓝᓛᓒᓋᓞᓝᓎᓜᒗᒓᒕᒉᒬᓘᓗᓝᓎᓡᓝᒶᓎᓗᓞᒪᓝᓝᓛᓒᓋᓞᓝᓎᓜᒗᒓᒕᒉᒬᓘᓖᓖᓊᓗᓍᒗᒓᒕᒉᒬᓘᓖᓖᓊᓗᓍᒾᒲᒲᓝᓎᓖᒗᒓ");
@@ -85,13 +87,15 @@ namespace ChartCommands
                     }
                     chart.Serializer.IgnoreUnknownXmlAttributes = true;
                     chart.Serializer.Load(stream);
-                    chart.Serializer.SerializableContent = serializableContent;
-                    chart.Serializer.NonSerializableContent = nonSerializableContent;
                     chart.Invalidate();
                     chart.Update();
                 }
                 finally
                 {
+                    chart.Serializer.Content = content;
+                    chart.Serializer.TemplateMode = templateMode;
+                    chart.Serializer.SerializableContent = serializableContent;
+                    chart.Serializer.NonSerializableContent = nonSerializableContent;
                     if (stream != null)
                     {
                         stream.Dispose();
