@@ -99,6 +99,8 @@ namespace ChartCommands
             {
                 string serializableContent = chart.Serializer.SerializableContent;
                 string nonSerializableContent = chart.Serializer.NonSerializableContent;
+                SerializationContent content = chart.Serializer.Content;
+                bool templateMode = chart.Serializer.TemplateMode;
                 if (commandType == ChartCommandType.SaveAll)
                 {
                     chart.Serializer.Content = SerializationContent.All;
@@ -116,6 +118,8 @@ namespace ChartCommands
                 chart.Serializer.Save(stream);
                 chart.Serializer.SerializableContent = serializableContent;
                 chart.Serializer.NonSerializableContent = nonSerializableContent;
+                chart.Serializer.Content = content;
+                chart.Serializer.TemplateMode = templateMode;
             }
         }
 
