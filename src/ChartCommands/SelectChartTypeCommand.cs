@@ -336,8 +336,9 @@ namespace ChartCommands
 							int count = 0;
 							foreach (Series series in selectedElements)
 							{
+								if (count >= oldType.Count)
+									break;
 								series.ResetOriginalChartType();
-								oldType.Add(series.ChartType);
 								series.ChartType = (string)oldType[count++];
 							}
 							
