@@ -315,7 +315,7 @@ namespace ChartCommands
 					string text = array[i];
 					ChartTypeRegistry chartTypeRegistry = (ChartTypeRegistry)this.serviceContainer.GetService(typeof(ChartTypeRegistry));
 					IChartType chartType = chartTypeRegistry.GetChartType(this.seriesCollection[text].ChartType);
-					if (chartType.StackSign)
+					if (chartType.StackSign && !double.IsNaN(this.seriesCollection[text].Points[(int)num3].YValues[valueIndex]))
 					{
 						if (chartType.Stacked)
 						{
@@ -346,6 +346,7 @@ namespace ChartCommands
 			{
 				double num5 = 0.0;
 				double num6 = 0.0;
+				num2 = double.MinValue;
 				string[] array = seriesNames;
 				for (int i = 0; i < array.Length; i++)
 				{
@@ -356,7 +357,6 @@ namespace ChartCommands
 					{
 						if (chartType.Stacked)
 						{
-							num2 = double.MinValue;
 							num5 += this.seriesCollection[text].Points[(int)num4].YValues[valueIndex];
 							if (num5 > num2)
 							{
@@ -589,15 +589,15 @@ namespace ChartCommands
 						Series series = array3[j];
 						if (supportNegative)
 						{
-							value += Math.Abs(series.Points[num3].YValues[0]);
+							value += Math.Abs(series.Points[num3].YValues[valueIndex]);
 						}
 						else
 						{
-							value += series.Points[num3].YValues[0];
+							value += series.Points[num3].YValues[valueIndex];
 						}
-						if (series.Points[num3].YValues[0] > 0.0 || !supportNegative)
+						if (series.Points[num3].YValues[valueIndex] > 0.0 || !supportNegative)
 						{
-							value2 += series.Points[num3].YValues[0];
+							value2 += series.Points[num3].YValues[valueIndex];
 						}
 					}
 					value = Math.Abs(value);
@@ -640,15 +640,15 @@ namespace ChartCommands
 						Series series = array3[j];
 						if (supportNegative)
 						{
-							value += Math.Abs(series.Points[num3].YValues[0]);
+							value += Math.Abs(series.Points[num3].YValues[valueIndex]);
 						}
 						else
 						{
-							value += series.Points[num3].YValues[0];
+							value += series.Points[num3].YValues[valueIndex];
 						}
-						if (series.Points[num3].YValues[0] < 0.0 || !supportNegative)
+						if (series.Points[num3].YValues[valueIndex] < 0.0 || !supportNegative)
 						{
-							value2 += series.Points[num3].YValues[0];
+							value2 += series.Points[num3].YValues[valueIndex];
 						}
 					}
 					value = Math.Abs(value);
