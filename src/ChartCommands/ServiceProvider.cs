@@ -44,8 +44,6 @@ namespace ChartCommands
 
 				throw new ArgumentException( StringDecoder.a("ᒯᓘᓛᓖᓞᓕᓊᒉᒶᓘᓍᓞᓕᓎᒉᓠᓒᓝᓑᒉᓗᓊᓖᓎᒉᒋ") + name + StringDecoder.a("ᒋᒉᓒᓜᒉᓊᓕᓛᓎᓊᓍᓢᒉᓛᓎᓐᓒᓜᓝᓎᓛᓎᓍᒗ"));
 			}
-			this.names.Add(name);
-
 			bool found = false;
 			Type[] interfaces = type.GetInterfaces();
 			foreach(Type iface in interfaces) 
@@ -64,6 +62,7 @@ namespace ChartCommands
 			// Ok, it passed muster, so we can go ahead and register the type into the 
 			// Hashtable.
 			//
+			this.names.Add(name);
 			this.RegisteredTypes[name] = type;
 		}
 
