@@ -137,7 +137,7 @@ namespace ChartCommands
             }
             ArrayList list = this.GetSelectedElements(cmd, context, parameters, ContextElementType.ChartArea);
             cmd.ChartUI.GetHitTestResult();
-            bool flag = true;
+            bool flag = list.Count > 0;
             switch (commandType)
             {
                 case ChartCommandType.Toggle3DGroup:
