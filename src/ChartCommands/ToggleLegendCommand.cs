@@ -37,6 +37,7 @@ namespace ChartCommands
 			
 			// Parent implementation determines the selected object
 			ArrayList selectedElements = GetSelectedElements( cmd , context , parameters , ContextElementType.Legend);
+			boolRes = (selectedElements.Count>0);
 
 			if(selectedElements.Count==0)
 			{
