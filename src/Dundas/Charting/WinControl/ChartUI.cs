@@ -410,8 +410,8 @@ namespace Dundas.Charting.WinControl
 		/// <returns></returns>
         internal static String FormatText(string name, params object[] values)
         {
-			string s = ResourceManager.GetString(name);
-			return String.Format(s.Replace("'", "''"), values);
+			string s = GetText(name);
+			return String.Format(s, values);
         }
 
 		/// <summary>
