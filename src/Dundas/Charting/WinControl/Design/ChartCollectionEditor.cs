@@ -269,7 +269,7 @@ namespace Dundas.Charting.WinControl.Design
 				}
 
 				// Get interval offset value
-				PropertyInfo intervalOffsetPropInfo = context.Instance.GetType().GetProperty( "Interval" );
+				PropertyInfo intervalOffsetPropInfo = context.Instance.GetType().GetProperty( "IntervalOffset" );
 				if(intervalOffsetPropInfo != null)
 				{
 					dateOffset = (double)intervalOffsetPropInfo.GetValue( context.Instance, null );
@@ -830,9 +830,12 @@ namespace Dundas.Charting.WinControl.Design
 				}
 
 				// Draw step
-				e.Graphics.FillRectangle( 
-							new SolidBrush( colors[stepIndex * stepsCount] ),
-							rectCurrent );
+				using(SolidBrush stepBrush = new SolidBrush( colors[stepIndex * stepsCount] ))
+				{
+					e.Graphics.FillRectangle( 
+								stepBrush,
+								rectCurrent );
+				}
 
 				// Move to the next cell
 				rectCurrent.X = rectCurrent.Right;
