@@ -49,12 +49,14 @@ namespace Dundas.Charting.WinControl.Design
 				if( _editorService != null )
 				{
 					// Create and show UI type editor form
-					LabelFormatEditorForm editor = new LabelFormatEditorForm();
-					editor.SelectedFormat = (string)value;
-					_editorService.ShowDialog( editor );
+					using( LabelFormatEditorForm editor = new LabelFormatEditorForm() )
+					{
+						editor.SelectedFormat = (string)value;
+						_editorService.ShowDialog( editor );
 
-					// Get sting value from UI type editor form
-					value = editor.SelectedFormat;
+						// Get sting value from UI type editor form
+						value = editor.SelectedFormat;
+					}
 				}
 			}
 			return value;
