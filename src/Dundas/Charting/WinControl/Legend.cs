@@ -443,6 +443,10 @@ namespace Dundas.Charting.WinControl
 			this._cellSize.Width = (legendPosition.Width - 2 * this._horizontalSpace - borderWidth.Width) / this._layoutColumns;
 			this._cellSize.Height = (legendPosition.Height - 2 * this._verticalSpace - borderWidth.Height) / this._layoutRows;
 
+			if (this._itemFont != null)
+			{
+				this._itemFont.Dispose();
+			}
 			this._itemFont = null;
 
 			// No crop text
@@ -519,7 +523,9 @@ namespace Dundas.Charting.WinControl
 						if (this._itemFont.Size > 1)
 						{
 							// Decrease Font and check again
-							this._itemFont = new Font(this._itemFont.FontFamily, this._itemFont.Size - 1, this._itemFont.Style, this._itemFont.Unit);
+							Font previousFont = this._itemFont;
+							this._itemFont = new Font(previousFont.FontFamily, previousFont.Size - 1, previousFont.Style, previousFont.Unit);
+							previousFont.Dispose();
 						}
 						else
 						{
@@ -542,6 +548,10 @@ namespace Dundas.Charting.WinControl
 			SizeF	legendPixelSize = SizeF.Empty;
 			SizeF	legendSize = SizeF.Empty;
 			this._itemMaxSize = SizeF.Empty;
+			if (this._itemFont != null)
+			{
+				this._itemFont.Dispose();
+			}
 			this._itemFont = null;
 			SizeF borderWidth = graph.GetRelativeSize(new SizeF(this.BorderWidth, this.BorderWidth));
 			
@@ -569,6 +579,7 @@ namespace Dundas.Charting.WinControl
 				// The fitted item font must not be larger than the legend font
 				if (this._itemFont != null && this._itemFont.GetHeight() > this.Font.GetHeight())
 				{
+					this._itemFont.Dispose();
 					this._itemFont = (Font)this.Font.Clone();
 				}
 				this.Position.Auto = true;
