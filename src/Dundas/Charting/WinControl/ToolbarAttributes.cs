@@ -904,7 +904,7 @@ namespace Dundas.Charting.WinControl
         /// </summary>
         internal void RebuildItems()
         {
-            if(GetChartUI() != null && GetChartUI().CanUseCommands())
+            if(GetChartUI() != null && !GetChartUI().CanUseCommands())
             {
                 return;
             }
