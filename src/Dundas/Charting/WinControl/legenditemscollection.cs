@@ -137,7 +137,11 @@ namespace Dundas.Charting.WinControl
 			}
 			set
 			{
-				array[index] = value;
+				if(this.commonElements != null)
+				{
+					((LegendItem)value).common = this.commonElements;
+				}
+				this[index] = (LegendItem)value;
 			}
 		}
 
