@@ -110,6 +110,25 @@ namespace ChartControl.Tests
 		}
 
 		[Fact]
+		public void StylePageKeepsABoxSeriesColourWhenItsLineChanges()
+		{
+			Chart chart = NewChart();
+			Series series = chart.Series[0];
+			series.Type = SeriesChartType.ThreeLineBreak;
+			series.Color = Color.Blue;
+			series.BorderColor = Color.Red;
+			using (ChartStylePanel page = new ChartStylePanel())
+			{
+				page.SetContext(null, chart, new object[] { series });
+				Find<NumericUpDown>(page, "numericUpDown1").Value = 3;
+				page.ApplyChanges();
+			}
+			Assert.Equal(Color.Blue, series.Color);
+			Assert.Equal(Color.Red, series.BorderColor);
+			Assert.Equal(3, series.BorderWidth);
+		}
+
+		[Fact]
 		public void LabelsPageShowsValuesOnEverySeries()
 		{
 			Chart chart = NewChart();
