@@ -118,7 +118,7 @@ namespace Dundas.Charting.WinControl
 		}
 
 		// Clips drawing to a relative rectangle.
-		internal void bro(RectangleF rect)
+		internal void SetClip(RectangleF rect)
 		{
 			this.Graphics.SetClip(this.GetAbsoluteRectangle(rect));
 		}
@@ -157,7 +157,7 @@ namespace Dundas.Charting.WinControl
 		}
 
 		// Draws a point label with its background and border.
-		internal void a(CommonElements common, string text, Font font, Brush brush, PointF position, StringFormat format, int angle, RectangleF backRect, Color backColor, Color borderColor, int borderWidth, ChartDashStyle borderStyle, Series series, DataPoint point, int pointIndex)
+		internal void DrawPointLabelStringRel(CommonElements common, string text, Font font, Brush brush, PointF position, StringFormat format, int angle, RectangleF backRect, Color backColor, Color borderColor, int borderWidth, ChartDashStyle borderStyle, Series series, DataPoint point, int pointIndex)
 		{
 			this.FillRectangleRel(backRect, backColor, ChartHatchStyle.None, "", ChartImageWrapMode.Tile, Color.Empty, ChartImageAlign.TopLeft, GradientType.None, Color.Empty, borderColor, borderWidth, borderStyle, Color.Empty, 0, PenAlignment.Inset);
 			PointF abs = this.GetAbsolutePoint(position);

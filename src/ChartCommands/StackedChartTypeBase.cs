@@ -158,7 +158,7 @@ namespace ChartCommands
 
 		public virtual void Paint(Dundas.Charting.WinControl.ChartGraphics graph, Dundas.Charting.WinControl.CommonElements common, Dundas.Charting.WinControl.ChartArea area, Dundas.Charting.WinControl.Series seriesToDraw)
 		{
-			graph.bro(((Dundas.Charting.WinControl.ChartElement) area).a().ToRectangleF());
+			graph.SetClip(((Dundas.Charting.WinControl.ChartElement) area).a().ToRectangleF());
 			this.a(false, graph, common, area, true, false, seriesToDraw);
 			this.a(false, graph, common, area, false, false, seriesToDraw);
 			this.a(false, graph, common, area, false, true, seriesToDraw);
@@ -230,7 +230,7 @@ namespace ChartCommands
 						backgroundRect = new RectangleF(labelPosition.X - backgroundSize.Width / 2f, labelPosition.Y - backgroundSize.Height / 2f - labelSize.Height / 10f, backgroundSize.Width, backgroundSize.Height);
 						using (SolidBrush labelBrush = new SolidBrush(point.FontColor))
 						{
-							graph.a(common, labelText, point.Font, labelBrush, labelPosition, format, labelAngle, backgroundRect, point.LabelBackColor, point.LabelBorderColor, point.LabelBorderWidth, point.LabelBorderStyle, series, point, pointIndex);
+							graph.DrawPointLabelStringRel(common, labelText, point.Font, labelBrush, labelPosition, format, labelAngle, backgroundRect, point.LabelBackColor, point.LabelBorderColor, point.LabelBorderWidth, point.LabelBorderStyle, series, point, pointIndex);
 						}
 					}
 				}
@@ -371,7 +371,7 @@ namespace ChartCommands
 					backgroundRect = new RectangleF(labelPosition.X - backgroundSize.Width / 2f, labelPosition.Y - backgroundSize.Height / 2f - labelSize.Height / 10f, backgroundSize.Width, backgroundSize.Height);
 					using (SolidBrush labelBrush = new SolidBrush(point.FontColor))
 					{
-						graph.a(common, labelText, point.Font, labelBrush, labelPosition, format, labelAngle, backgroundRect, point.LabelBackColor, point.LabelBorderColor, point.LabelBorderWidth, point.LabelBorderStyle, series, point, pointIndex);
+						graph.DrawPointLabelStringRel(common, labelText, point.Font, labelBrush, labelPosition, format, labelAngle, backgroundRect, point.LabelBackColor, point.LabelBorderColor, point.LabelBorderWidth, point.LabelBorderStyle, series, point, pointIndex);
 					}
 				}
 			}
