@@ -130,7 +130,7 @@ namespace Dundas.Charting.WinControl
 		// Relative chart coordinate of an axis value.
 		internal float GetPosition(double value)
 		{
-			RectangleF plot = this.area.a().ToRectangleF();
+			RectangleF plot = this.area.GetPlotAreaPosition().ToRectangleF();
 			double share = (this.Maximum == this.Minimum) ? 0.5 : (value - this.Minimum) / (this.Maximum - this.Minimum);
 			return this.vertical ? (float)(plot.Bottom - share * plot.Height) : (float)(plot.X + share * plot.Width);
 		}
@@ -236,7 +236,7 @@ namespace Dundas.Charting.WinControl
 			this.AxisY2 = new Axis(this, AxisName.Y2);
 		}
 
-		internal override ElementPosition a()
+		internal override ElementPosition GetPlotAreaPosition()
 		{
 			return this.plotPosition;
 		}

@@ -46,7 +46,7 @@ namespace Dundas.Charting.WinControl.ChartTypes
 				return;
 			Series series = (Series)seriesList[0];
 			this.chartAreaSVG = graph;
-			this.areaSVGPosition = area.a().ToRectangleF();
+			this.areaSVGPosition = area.GetPlotAreaPosition().ToRectangleF();
 			this.totalNumberOfPoints = series.Points.Count;
 			this.circularValueSpacingPix = 1;
 			this.totalValue = 0;
@@ -155,7 +155,7 @@ namespace Dundas.Charting.WinControl.ChartTypes
 		// Index of the first point right of the plotting area's centre, where the drawing order turns.
 		protected int GetCenterPointIndex(ArrayList points)
 		{
-			RectangleF plot = this.area.a().ToRectangleF();
+			RectangleF plot = this.area.GetPlotAreaPosition().ToRectangleF();
 			for (int index = 0; index < points.Count; index++)
 				if (((DataPoint3D)points[index]).X > plot.X + plot.Width / 2)
 					return index;

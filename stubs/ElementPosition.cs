@@ -24,7 +24,7 @@ namespace Dundas.Charting.WinControl
 		}
 
 		// The plotting rectangle of the element; only a chart area has one.
-		internal virtual ElementPosition a()
+		internal virtual ElementPosition GetPlotAreaPosition()
 		{
 			return null;
 		}

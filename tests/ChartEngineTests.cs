@@ -86,7 +86,7 @@ namespace ChartControl.Tests
 			Chart chart = NewChart(new PyramidChart().Name, new double[] { 3, 2, 1 });
 			RectangleF plot;
 			Bitmap bitmap = Render(chart);
-			plot = chart.ChartAreas[0].a().ToRectangleF();
+			plot = chart.ChartAreas[0].GetPlotAreaPosition().ToRectangleF();
 
 			DataPointCollection points = chart.Series[0].Points;
 			Assert.True(points[0].positionRel.Y > points[1].positionRel.Y && points[1].positionRel.Y > points[2].positionRel.Y);

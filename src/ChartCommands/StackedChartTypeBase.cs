@@ -158,7 +158,7 @@ namespace ChartCommands
 
 		public virtual void Paint(Dundas.Charting.WinControl.ChartGraphics graph, Dundas.Charting.WinControl.CommonElements common, Dundas.Charting.WinControl.ChartArea area, Dundas.Charting.WinControl.Series seriesToDraw)
 		{
-			graph.SetClip(((Dundas.Charting.WinControl.ChartElement) area).a().ToRectangleF());
+			graph.SetClip(area.GetPlotAreaPosition().ToRectangleF());
 			this.a(false, graph, common, area, true, false, seriesToDraw);
 			this.a(false, graph, common, area, false, false, seriesToDraw);
 			this.a(false, graph, common, area, false, true, seriesToDraw);
