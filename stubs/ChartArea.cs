@@ -161,7 +161,7 @@ namespace Dundas.Charting.WinControl
 	// 3D projection of the area; the stand-in draws 3D charts flat, so points keep their place.
 	public class Matrix3D
 	{
-		internal void a(Point3D[] points)
+		internal void TransformPoints(Point3D[] points)
 		{
 		}
 	}
@@ -183,7 +183,7 @@ namespace Dundas.Charting.WinControl
 	// Smart label placement; the stand-in does not move labels.
 	internal class SmartLabels
 	{
-		internal PointF a(CommonElements common, ChartGraphics graph, ChartArea area, SmartLabelsStyle style, PointF position, SizeF size, ref StringFormat format, PointF markerPosition, SizeF markerSize, LabelAlignment alignment)
+		internal PointF AdjustSmartLabelPosition(CommonElements common, ChartGraphics graph, ChartArea area, SmartLabelsStyle style, PointF position, SizeF size, ref StringFormat format, PointF markerPosition, SizeF markerSize, LabelAlignment alignment)
 		{
 			return position;
 		}
@@ -211,8 +211,8 @@ namespace Dundas.Charting.WinControl
 	{
 		private ElementPosition plotPosition = new ElementPosition();
 		internal bool reverseSeriesOrder;
-		internal Matrix3D aij = new Matrix3D();
-		internal SmartLabels akd = new SmartLabels();
+		internal Matrix3D matrix3D = new Matrix3D();
+		internal SmartLabels smartLabels = new SmartLabels();
 		internal bool requireAxes;
 		private bool indexed;
 

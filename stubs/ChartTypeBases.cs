@@ -124,7 +124,7 @@ namespace Dundas.Charting.WinControl.ChartTypes
 					}
 					this.centerPointIndex = int.MaxValue;
 					for (int index = 1; index < points3D.Count; index++)
-						this.Draw3DSurface(area, graph, area.aij, area.Area3DStyle.Light, (DataPoint3D)points3D[index - 1], 0f, 0f, points3D, index, index, 0f, DrawingOperationType.DrawElement, 0f, 0f, PointF.Empty, PointF.Empty, false);
+						this.Draw3DSurface(area, graph, area.matrix3D, area.Area3DStyle.Light, (DataPoint3D)points3D[index - 1], 0f, 0f, points3D, index, index, 0f, DrawingOperationType.DrawElement, 0f, 0f, PointF.Empty, PointF.Empty, false);
 					continue;
 				}
 				PointF[] points = new PointF[series.Points.Count];

@@ -206,7 +206,7 @@ namespace ChartCommands
 						{
 							series.SmartLabels.MovingDirection = Dundas.Charting.WinControl.LabelAlignment.Top | Dundas.Charting.WinControl.LabelAlignment.Bottom;
 						}
-						labelPosition = area.akd.a(common, graph, area, series.SmartLabels, labelPosition, labelSize, ref format, labelPosition, new SizeF(0f, 0f), Dundas.Charting.WinControl.LabelAlignment.Center);
+						labelPosition = area.smartLabels.AdjustSmartLabelPosition(common, graph, area, series.SmartLabels, labelPosition, labelSize, ref format, labelPosition, new SizeF(0f, 0f), Dundas.Charting.WinControl.LabelAlignment.Center);
 						series.SmartLabels.MarkerOverlapping = oldMarkerOverlapping;
 						series.SmartLabels.MovingDirection = oldMovingDirection;
 						labelAngle = 0;
@@ -338,7 +338,7 @@ namespace ChartCommands
 				labelPosition.Y = rectangle.Y + rectangle.Height / 2f;
 				Dundas.Charting.WinControl.Point3D[] points = new Dundas.Charting.WinControl.Point3D[1];
 				points[0] = new Dundas.Charting.WinControl.Point3D(labelPosition.X, labelPosition.Y, (float) (point3D.LineWidth + point3D.Size));
-				area.aij.a(points);
+				area.matrix3D.TransformPoints(points);
 				labelPosition.X = points[0].X;
 				labelPosition.Y = points[0].Y;
 				int labelAngle = point.FontAngle;
@@ -353,7 +353,7 @@ namespace ChartCommands
 					{
 						series.SmartLabels.MovingDirection = Dundas.Charting.WinControl.LabelAlignment.Top | Dundas.Charting.WinControl.LabelAlignment.Bottom;
 					}
-					labelPosition = area.akd.a(common, graph, area, series.SmartLabels, labelPosition, labelSize, ref format, labelPosition, new SizeF(0f, 0f), Dundas.Charting.WinControl.LabelAlignment.Center);
+					labelPosition = area.smartLabels.AdjustSmartLabelPosition(common, graph, area, series.SmartLabels, labelPosition, labelSize, ref format, labelPosition, new SizeF(0f, 0f), Dundas.Charting.WinControl.LabelAlignment.Center);
 					series.SmartLabels.MarkerOverlapping = oldMarkerOverlapping;
 					series.SmartLabels.MovingDirection = oldMovingDirection;
 					labelAngle = 0;
