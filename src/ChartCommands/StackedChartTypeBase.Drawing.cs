@@ -13,7 +13,7 @@ namespace ChartCommands
 		/// column of the same point in the series before it ended, above zero for positive values and
 		/// below zero for negative ones.
 		/// </summary>
-		private void a(bool selection, Dundas.Charting.WinControl.ChartGraphics graph, Dundas.Charting.WinControl.CommonElements common, Dundas.Charting.WinControl.ChartArea area, bool shadow, bool labels, Dundas.Charting.WinControl.Series seriesToDraw)
+		private void DrawStackedColumns(bool selection, Dundas.Charting.WinControl.ChartGraphics graph, Dundas.Charting.WinControl.CommonElements common, Dundas.Charting.WinControl.ChartArea area, bool shadow, bool labels, Dundas.Charting.WinControl.Series seriesToDraw)
 		{
 			ArrayList stackedSeries = new ArrayList();
 			int pointCount = 0;

@@ -159,9 +159,9 @@ namespace ChartCommands
 		public virtual void Paint(Dundas.Charting.WinControl.ChartGraphics graph, Dundas.Charting.WinControl.CommonElements common, Dundas.Charting.WinControl.ChartArea area, Dundas.Charting.WinControl.Series seriesToDraw)
 		{
 			graph.SetClip(area.GetPlotAreaPosition().ToRectangleF());
-			this.a(false, graph, common, area, true, false, seriesToDraw);
-			this.a(false, graph, common, area, false, false, seriesToDraw);
-			this.a(false, graph, common, area, false, true, seriesToDraw);
+			this.DrawStackedColumns(false, graph, common, area, true, false, seriesToDraw);
+			this.DrawStackedColumns(false, graph, common, area, false, false, seriesToDraw);
+			this.DrawStackedColumns(false, graph, common, area, false, true, seriesToDraw);
 			graph.ResetClip();
 		}
 
