@@ -13,23 +13,23 @@ namespace ChartCommands
 	{
 		public CoolBar()
 		{
-			nd = new ToolTip();
-			nc = new CoolBarItemCollection(this);
-			mz = new CoolBarGripper();
-			mz.SetOwner(this);
-			Controls.Add(mz);
+			toolTip = new ToolTip();
+			items = new CoolBarItemCollection(this);
+			gripper = new CoolBarGripper();
+			gripper.SetOwner(this);
+			Controls.Add(gripper);
 		}
 
 		// The desired size: the gripper and the items side by side, as ResizeContents places
 		// them, and the tallest of them plus the one-pixel margins, at least the minimum height.
-		// nb is written directly, because SetSize would lay out again.
+		// desiredSize is written directly, because SetSize would lay out again.
 		internal void RecalcSizeAndLocation()
 		{
 			int width = 0;
-			int height = nf;
+			int height = minimumHeight;
 			if(GetGripperVisible()){
-				width = mz.GripperSize().Width;
-				height = Math.Max(height, mz.GripperSize().Height + 2);
+				width = gripper.GripperSize().Width;
+				height = Math.Max(height, gripper.GripperSize().Height + 2);
 			}
 			foreach(CoolBarItem item in GetItems()){
 				if(item != null){
@@ -38,7 +38,7 @@ namespace ChartCommands
 					height = Math.Max(height, size.Height + 2);
 				}
 			}
-			nb = new System.Drawing.Size(width, height);
+			desiredSize = new System.Drawing.Size(width, height);
 		}
 
 		// The buttons draw their images from the image list of the chart's command UI.

@@ -23,33 +23,33 @@ namespace ChartCommands
 		#region " Private "
 		// Tool tip component
 		[DescriptionAttribute("The tool tip handler for the cool bar.")]
-		private ToolTip							nd;
+		private ToolTip							toolTip;
 		// The slot owner
 		[DescriptionAttribute("The slot owner of this cool bar.")]
-		private CoolBarSlot						ne;
+		private CoolBarSlot						slotOwner;
 
 		// The adornments flags
 		[DescriptionAttribute("The adornments flags.")]
-		private CoolBarAdornments				my;
+		private CoolBarAdornments				adornments;
 
 		// The cool bar gripper
 		[DescriptionAttribute("The cool bar gripper control.")]
-		private CoolBarGripper					mz;
+		private CoolBarGripper					gripper;
 
 		// The desired location
 		[DescriptionAttribute("The desired location of this cool bar.")]
-		private System.Drawing.Point			na;
+		private System.Drawing.Point			desiredLocation;
 		// The desired size
 		[DescriptionAttribute("The desired size of this cool bar.")]
-		private System.Drawing.Size				nb;
+		private System.Drawing.Size				desiredSize;
 
 		// The cool bar items
 		[DescriptionAttribute("Collection of cool bar items.")]
-		private CoolBarItemCollection			nc;
+		private CoolBarItemCollection			items;
 
 		// The image list
 		[DescriptionAttribute("The image list for the cool bar items.")]
-		private System.Windows.Forms.ImageList	mx;
+		private System.Windows.Forms.ImageList	imageList;
 
 		/// The cool bar adornments.
 		[DescriptionAttribute("The CoolBar adornments flags.")]
@@ -57,8 +57,8 @@ namespace ChartCommands
 		private enum CoolBarAdornments
 		{
 			/// <summary>
-			/// The flags are separate bits, so both adornments can be held in my at once; with both
-			/// set, my is 0x0003.
+			/// The flags are separate bits, so both adornments can be held in the field at once; with both
+			/// set, adornments is 0x0003.
 			/// </summary>
 			Gripper			= 0x0001,
 			CustomizeButton	= 0x0002
@@ -68,119 +68,119 @@ namespace ChartCommands
 		#region " Properties "
 				// The minimum height of the cool bar
         [DescriptionAttribute("The minimum height of the cool bar.")]
-		private int								nf;
+		private int								minimumHeight;
 		
 		/// <summary>
-		/// ng backs GetNeedsRedraw and SetNeedsRedraw, whatever the attribute text says.
+		/// needsRedraw backs GetNeedsRedraw and SetNeedsRedraw, whatever the attribute text says.
 		/// </summary>
 		[DescriptionAttribute("The minimum height of the cool bar.")]
-		private bool							ng;
+		private bool							needsRedraw;
 
         // The minimum height of the cool bar
 		public int GetMinimumHeight(){
-			return nf;
+			return minimumHeight;
 		}
 		public void SetMinimumHeight(int value){
 			// A layout pass runs only when the value actually changes, so setting the current
 			// height again does nothing.
-			if(value != nf){ nf = value; RefreshLayout(); }
+			if(value != minimumHeight){ minimumHeight = value; RefreshLayout(); }
 		}
 
 		// The desired location of the cool bar
 		public System.Drawing.Point GetLocation(){
-			return na;
+			return desiredLocation;
 		}
 		public void SetLocation(System.Drawing.Point value){
 			// Point compares by value, so setting an equal location does not trigger a layout
 			// pass.
-			if(value != na){ na = value; RefreshLayout(); }
+			if(value != desiredLocation){ desiredLocation = value; RefreshLayout(); }
 		}
 
 		// The desired size of the cool bar
 		public System.Drawing.Size GetSize(){
-			return nb;
+			return desiredSize;
 		}
 		public void SetSize(System.Drawing.Size value){
 			// Size compares by value, so only a different width or height triggers RefreshLayout.
-			if(value != nb){ nb = value; RefreshLayout(); }
+			if(value != desiredSize){ desiredSize = value; RefreshLayout(); }
 		}
 
 		public System.Windows.Forms.ToolTip GetToolTip()
 		{
-			return nd;
+			return toolTip;
 		}
 
 
 		// The image list
 		public System.Windows.Forms.ImageList GetImageList(){
-			return mx;
+			return imageList;
 		}
 		public void SetImageList(System.Windows.Forms.ImageList value){
 			// Unlike the other setters, this one always refreshes layout, even when the same list
 			// is assigned again.
-			mx = value; RefreshLayout();
+			imageList = value; RefreshLayout();
 		}
 
 		// Is the gripper control visible ?
 		public bool GetGripperVisible(){
 			// Masks out the Gripper bit, so the result does not depend on the CustomizeButton bit.
-			return (my&CoolBarAdornments.Gripper) == CoolBarAdornments.Gripper;
+			return (adornments&CoolBarAdornments.Gripper) == CoolBarAdornments.Gripper;
 		}
 		public void SetGripperVisible(bool value){
 			// Changes only the gripper bit and refreshes layout only when visibility flips;
 			// setting the current state leaves everything untouched.
 			if(value && !GetGripperVisible()){
-				my |= CoolBarAdornments.Gripper;
+				adornments |= CoolBarAdornments.Gripper;
 				RefreshLayout();
 			}else if(!value && GetGripperVisible()){
-				my &= ~CoolBarAdornments.Gripper;
+				adornments &= ~CoolBarAdornments.Gripper;
 				RefreshLayout();
 			}
 		}
 
 		// Is the customize button visible ?
 		public bool GetCustomizeButtonVisible(){
-			return (my&CoolBarAdornments.CustomizeButton) == CoolBarAdornments.CustomizeButton;
+			return (adornments&CoolBarAdornments.CustomizeButton) == CoolBarAdornments.CustomizeButton;
 		}
 		public void SetCustomizeButtonVisible(bool value){
 			// Same pattern as the gripper: only the CustomizeButton bit changes, and layout
 			// refreshes only on an actual change.
 			if(value && !GetCustomizeButtonVisible()){
-				my |= CoolBarAdornments.CustomizeButton;
+				adornments |= CoolBarAdornments.CustomizeButton;
 				RefreshLayout();
 			}else if(!value && GetCustomizeButtonVisible()){
-				my &= ~CoolBarAdornments.CustomizeButton;
+				adornments &= ~CoolBarAdornments.CustomizeButton;
 				RefreshLayout();
 			}
 		}
 
 		// The cool bar slot owner
 		public CoolBarSlot GetSlotOwner(){
-			return ne;
+			return slotOwner;
 		}
 		public void SetSlotOwner(CoolBarSlot value){
-			if(value != ne){
+			if(value != slotOwner){
 				// The owner is stored before the gripper is toggled, so the RefreshLayout that
 				// follows already hands off to the new slot. A non-null slot shows the gripper and
 				// null hides it.
-				ne = value;
+				slotOwner = value;
 				SetGripperVisible(GetSlotOwner() != null);
 			}
 		}
 
 		// The cool bar items
 		public CoolBarItemCollection GetItems(){
-			return nc;
+			return items;
 		}
 
 		// The redraw flag
 		public bool GetNeedsRedraw(){
-			return ng;
+			return needsRedraw;
 		}
 		public void SetNeedsRedraw(bool value){
 			// The flag is stored and the bar is always invalidated, whether the value is true or
 			// false.
-			ng = value;
+			needsRedraw = value;
 			ApplyItemAlignment();
 		}
 		#endregion
@@ -197,7 +197,7 @@ namespace ChartCommands
 				// and the gripper are invalidated separately.
 				item.Control.Invalidate();
 			}
-			mz.Invalidate();
+			gripper.Invalidate();
 			Invalidate();
 		}
 		
@@ -218,7 +218,7 @@ namespace ChartCommands
 			{
 				RecalcSizeAndLocation();
 				// The bar stays at its current control position (base.Location), not at the
-				// desired location in na. Only the size comes from GetSize, which is read after
+				// desired location (desiredLocation). Only the size comes from GetSize, which is read after
 				// RecalcSizeAndLocation has run.
 				ResizeContents(new System.Drawing.Rectangle(base.Location, GetSize()));
 			}
@@ -237,14 +237,14 @@ namespace ChartCommands
 			System.Drawing.Point loopPoint = new System.Drawing.Point(0, 1);
 
 			// Resize gripper, if any
-			mz.Visible = GetGripperVisible();
+			gripper.Visible = GetGripperVisible();
 			// The gripper sits at (0,1), two pixels shorter than the bar, and items start after
 			// its width; with a bar 24 high and a gripper 6 wide, it is 6 by 22 and the first item
 			// starts at x 6.
 			if(GetGripperVisible()){
-				System.Drawing.Size gripSize = mz.GripperSize();
-				mz.ResizeTo(new System.Drawing.Size(gripSize.Width, height - 2));
-				mz.Location = loopPoint;
+				System.Drawing.Size gripSize = gripper.GripperSize();
+				gripper.ResizeTo(new System.Drawing.Size(gripSize.Width, height - 2));
+				gripper.Location = loopPoint;
 				// Move start-up x position to right
 				loopPoint.Offset(gripSize.Width, 0);
 			}
@@ -294,7 +294,7 @@ namespace ChartCommands
 	internal sealed class CoolBarItemCollection : System.Collections.CollectionBase{
 		// Parent
 		[DescriptionAttribute("The cool bar that owns this collection.")]
-		private CoolBar		nh;
+		private CoolBar		coolBar;
 		
 		/// <summary>
 		/// The owner is fixed at construction; every change hook uses it, so it must not be null.
@@ -303,12 +303,12 @@ namespace ChartCommands
         public CoolBarItemCollection(CoolBar owner)
 		{
 			// Set parent
-			nh = owner;
+			coolBar = owner;
 		}
 
 		public CoolBar GetOwner()
 		{
-			return nh;
+			return coolBar;
 		}
 
 		// Item indexer
@@ -359,17 +359,17 @@ namespace ChartCommands
 			// Before the element is stored, the item gets its owner, its control joins the bar's
 			// Controls, and its tooltip text is taken from GetToolTip. A null item is stored
 			// without any attaching.
-			CoolBarItem p = item as CoolBarItem;
-			if(p != null)
+			CoolBarItem coolBarItem = item as CoolBarItem;
+			if(coolBarItem != null)
 			{
 				// Add item
-				p.SetOwner(GetOwner());
+				coolBarItem.SetOwner(GetOwner());
 
 				// Add the control
-				GetOwner().Controls.Add(p.Control);
+				GetOwner().Controls.Add(coolBarItem.Control);
 
 				// Set tooltip
-				GetOwner().GetToolTip().SetToolTip(p.Control, p.GetToolTip());
+				GetOwner().GetToolTip().SetToolTip(coolBarItem.Control, coolBarItem.GetToolTip());
 			}
 			// Mark changes
 			base.OnInsert(index, item);
@@ -392,27 +392,27 @@ namespace ChartCommands
 		{
 			// Replacing an item detaches the old one first, clearing its owner and removing its
 			// control; layout waits until OnSetComplete.
-			CoolBarItem p = oldItem as CoolBarItem;
-			if(p != null)
+			CoolBarItem coolBarItem = oldItem as CoolBarItem;
+			if(coolBarItem != null)
 			{
 				// Remove item
-				p.SetOwner(null);
+				coolBarItem.SetOwner(null);
 
 				// Remove the control
-				GetOwner().Controls.Remove(p.Control);
+				GetOwner().Controls.Remove(coolBarItem.Control);
 			}
 			// The new item is attached the same way as in OnInsert.
-			p = newItem as CoolBarItem;
-			if(p != null)
+			coolBarItem = newItem as CoolBarItem;
+			if(coolBarItem != null)
 			{
 				// Add item
-				p.SetOwner(GetOwner());
+				coolBarItem.SetOwner(GetOwner());
 
 				// Add the control
-				GetOwner().Controls.Add(p.Control);
+				GetOwner().Controls.Add(coolBarItem.Control);
 
 				// Set tooltip
-				GetOwner().GetToolTip().SetToolTip(p.Control, p.GetToolTip());
+				GetOwner().GetToolTip().SetToolTip(coolBarItem.Control, coolBarItem.GetToolTip());
 			}
 			// Mark changes
 			base.OnSet(index, oldItem, newItem);
@@ -435,14 +435,14 @@ namespace ChartCommands
 		{
 			// The item is detached while still in the list; RefreshLayout runs in
 			// OnRemoveComplete, after removal, so layout no longer counts it.
-			CoolBarItem p = item as CoolBarItem;
-			if(p != null)
+			CoolBarItem coolBarItem = item as CoolBarItem;
+			if(coolBarItem != null)
 			{
 				// Remove item
-				p.SetOwner(null);
+				coolBarItem.SetOwner(null);
 
 				// Remove the control
-				GetOwner().Controls.Remove(p.Control);
+				GetOwner().Controls.Remove(coolBarItem.Control);
 			}
 			// Mark changes
 			base.OnRemove(index, item);
@@ -465,13 +465,13 @@ namespace ChartCommands
 		{
 			// Every item is detached while the list still holds them; each element is cast to
 			// CoolBarItem by the foreach.
-			foreach(CoolBarItem p in List)
+			foreach(CoolBarItem coolBarItem in List)
 			{
 				// Remove item
-				p.SetOwner(null);
+				coolBarItem.SetOwner(null);
 
 				// Remove the control
-				GetOwner().Controls.Remove(p.Control);
+				GetOwner().Controls.Remove(coolBarItem.Control);
 			}
 			// Mark changes
 			base.OnClear();
