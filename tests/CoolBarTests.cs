@@ -91,7 +91,7 @@ namespace ChartControl.Tests
 			MenuImageHost host = new MenuImageHost();
 			ImageList images = new ImageList();
 			images.Images.Add(new Bitmap(16, 16));
-			host.ImageList2(images);
+			host.SetImageList(images);
 			MenuItem open = new MenuItem("Open");
 			ContextMenu menu = new ContextMenu(new MenuItem[] { open, new MenuItem("Save as") });
 

@@ -329,13 +329,13 @@ namespace ChartCommands
                 Size size = new Size();
 
                 // if has an image list
-                if (_owner.ImageList3() != null)
+                if (_owner.GetImageList() != null)
                 {
                     // if not a checked menu or a separator
                     if ((!_menuItem.Checked) || IsSeparator)
                     {
                         // get the image size from the image list
-                        size = _owner.ImageList3().ImageSize;
+                        size = _owner.GetImageList().ImageSize;
                     }
                     else
                     {

@@ -107,7 +107,7 @@ namespace ChartCommands
 		/// <summary>
 		/// Gets the image list assigned to the organizer
 		/// </summary>
-		public ImageList ImageList3()
+		public ImageList GetImageList()
 		{
 			return this.imageList;
 		}
@@ -116,10 +116,10 @@ namespace ChartCommands
 		/// Sets the image list assigned to the organizer and fires the property
 		/// changed event
 		/// </summary>
-		public void ImageList2(ImageList value)
+		public void SetImageList(ImageList value)
 		{
 			this.imageList			= value;
-			// The event is raised after the field is set, so handlers reading ImageList3() see the
+			// The event is raised after the field is set, so handlers reading GetImageList() see the
 			// new list. The flag setters follow the same order.
 			this.RaiseOrganizerPropertyChanged(OrganizerProperty.ImageList);
 		}
@@ -402,7 +402,7 @@ namespace ChartCommands
 			if (!this.menuItemInfos.Contains(menuItem))
 			    throw new System.ArgumentException(StringDecoder.Decode("ᒼᓙᓎᓌᓒᓏᓒᓎᓍᒉᒶᓎᓗᓞᒲᓝᓎᓖᒉᓘᓋᓓᓎᓌᓝᒉᓑᓊᓜᓗᒐᓝᒉᓋᓎᓎᓗᒉᓊᓝᓝᓊᓌᓑᓎᓍᒉᓝᓘᒉᓝᓑᓒᓜᒉᒸᓛᓐᓊᓗᓒᓣᓎᓛᒊ"), StringDecoder.Decode("ᓖᓎᓗᓞᒲᓝᓎᓖ"));
 			// With no image list assigned, any index is rejected with ArgumentOutOfRangeException.
-			if (this.ImageList3() == null || (imageIndex != -1 && (imageIndex < 0 || imageIndex >= this.ImageList3().Images.Count)))
+			if (this.GetImageList() == null || (imageIndex != -1 && (imageIndex < 0 || imageIndex >= this.GetImageList().Images.Count)))
 			    throw new System.ArgumentOutOfRangeException(StringDecoder.Decode("ᓒᓖᓊᓐᓎᒲᓗᓍᓎᓡ"));
 
 			CoolMenuItemInfo itemInfo			= (CoolMenuItemInfo) this.menuItemInfos[menuItem];
@@ -633,7 +633,7 @@ namespace ChartCommands
 
 			// A missing image list, or any index outside 0 to Count-1 (including -1), throws here.
 			// Only items with a valid image may reach this method.
-			if (this.ImageList3() == null || itemInfo.ImageIndex < 0 || itemInfo.ImageIndex >= this.ImageList3().Images.Count)
+			if (this.GetImageList() == null || itemInfo.ImageIndex < 0 || itemInfo.ImageIndex >= this.GetImageList().Images.Count)
 			    throw new System.ArgumentOutOfRangeException(StringDecoder.Decode("ᓒᓝᓎᓖᒲᓗᓏᓘ"), StringDecoder.Decode("ᒲᓗᓟᓊᓕᓒᓍᒉᓒᓖᓊᓐᓎᒉᓒᓗᓍᓎᓡ"));
 
 			// bounds keeps the origin of e.Bounds and takes the size of ImageBounds. It is then
@@ -643,7 +643,7 @@ namespace ChartCommands
 			bounds.Height						= itemInfo.ImageBounds.Height;
 			bounds.Offset(itemInfo.ImageBounds.Left, itemInfo.ImageBounds.Top);
 
-			image							= this.ImageList3().Images[itemInfo.ImageIndex];
+			image							= this.GetImageList().Images[itemInfo.ImageIndex];
 			// The image is copied into a Bitmap, which the finally block disposes whether drawing
 			// succeeds or throws.
 			bitmap							= new System.Drawing.Bitmap(image);
@@ -653,7 +653,7 @@ namespace ChartCommands
 				if (itemInfo.MenuItem.Enabled)
 				    graphics.DrawImage(bitmap, bounds);
 				else
-				    ControlPaint.DrawImageDisabled(graphics, (System.Drawing.Image) bitmap, bounds.Left, bounds.Top, this.ImageList3().TransparentColor);
+				    ControlPaint.DrawImageDisabled(graphics, (System.Drawing.Image) bitmap, bounds.Left, bounds.Top, this.GetImageList().TransparentColor);
             }
             finally
             {
@@ -901,7 +901,7 @@ namespace ChartCommands
 		public enum OrganizerProperty
 		{
 			/// <summary>
-			/// Each value names what raised the event: ImageList2, ResetColors on a colour
+			/// Each value names what raised the event: SetImageList, ResetColors on a colour
 			/// preference change, and the DisplayingImage and DisplayingText setters.
 			/// </summary>
 			ImageList,

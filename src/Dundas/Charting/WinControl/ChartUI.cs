@@ -108,7 +108,7 @@ namespace Dundas.Charting.WinControl
 			this.toolTip = new ToolTip(this.components);
 			this.menuBuilder = new MenuImageHost();
 			this.components.Add(this.menuBuilder);
-			this.menuBuilder.ImageList2(this.imagesList);
+			this.menuBuilder.SetImageList(this.imagesList);
 			this.commands = new CommandCollection(this);
 			this.commands.b();
 			this.contextMenuAttr = new ContextMenuAttributes(this);
