@@ -45,7 +45,7 @@ namespace ChartCommands
 				switch (part)
 				{
 				case Dundas.Charting.WinControl.UpdateUIPart.Description:
-					this.GetButton().SetToolTip2(base.GetCommand().Description);
+					this.GetButton().SetToolTip(base.GetCommand().Description);
 					break;
 				case Dundas.Charting.WinControl.UpdateUIPart.Text:
 					this.GetButtonControl().Text = base.GetCommand().Text;

@@ -334,18 +334,18 @@ namespace ChartCommands
 
             using (Drawing.Bitmap image = new Drawing.Bitmap(2, 4, e.Graphics))
             {
-                using (Drawing.Graphics gg = Drawing.Graphics.FromImage(image))
+                using (Drawing.Graphics imageGraphics = Drawing.Graphics.FromImage(image))
                 {
-                    gg.Clear(System.Drawing.Color.Transparent);
+                    imageGraphics.Clear(System.Drawing.Color.Transparent);
                     using (Drawing.Brush backBrush = new SolidBrush(System.Windows.Forms.ControlPaint.Dark(BackColor)))
                     {
-                        gg.FillRectangle(backBrush, 0, 0, 2, 2);
+                        imageGraphics.FillRectangle(backBrush, 0, 0, 2, 2);
                     }
 
                     using (Drawing.Pen pen = new Drawing.Pen(System.Windows.Forms.ControlPaint.Light(BackColor)))
                     {
-                        gg.DrawLine(pen, 0, 2, 2, 2);
-                        gg.DrawLine(pen, 2, 0, 2, 2);
+                        imageGraphics.DrawLine(pen, 0, 2, 2, 2);
+                        imageGraphics.DrawLine(pen, 2, 0, 2, 2);
                     }
                 }
 
@@ -406,7 +406,7 @@ namespace ChartCommands
         /// <summary>
         /// Sets the tooltip associated with the item.
         /// </summary>
-        public void SetToolTip2(string value)
+        public void SetToolTip(string value)
         {
             if (value != tooltip)
             {
