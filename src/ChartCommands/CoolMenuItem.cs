@@ -90,7 +90,7 @@ namespace ChartCommands
             /// The property that changed.
             /// </summary>
             [Description("The property that changed.")]
-            private ItemProperty _p;
+            private ItemProperty _property;
 
             /// <summary>
             /// Constructor.
@@ -102,7 +102,7 @@ namespace ChartCommands
             {
                 // Stores which property group changed. Property exposes it read-only, so the value
                 // stays fixed for the life of the argument object.
-                _p = property;
+                _property = property;
             }
 
             /// <summary>
@@ -114,7 +114,7 @@ namespace ChartCommands
             {
                 get
                 {
-                    return _p;
+                    return _property;
                 }
             }
         }
