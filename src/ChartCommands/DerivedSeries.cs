@@ -10,9 +10,9 @@ namespace ChartCommands3
 	/// </summary>
 	internal class CommandResult
 	{
-		internal Series a;
+		internal Series sourceSeries;
 		internal ChartCommandType commandType;
-		internal Series b;
+		internal Series derivedSeries;
 		internal string parameters = string.Empty;
 	}
 
@@ -26,20 +26,20 @@ namespace ChartCommands3
 		/// <summary>
 		/// The source of a derived series; null when the series was not made by a command.
 		/// </summary>
-		internal Series bok(Series series)
+		internal Series GetSource(Series series)
 		{
 			CommandResult result = this.FindDerived(series);
-			return (result != null) ? result.a : null;
+			return (result != null) ? result.sourceSeries : null;
 		}
 
 		/// <summary>
 		/// The series a command made from a source series; null when it made none.
 		/// </summary>
-		internal CommandResult a(Series source, ChartCommandType commandType)
+		internal CommandResult FindResult(Series source, ChartCommandType commandType)
 		{
 			foreach (CommandResult result in this.results)
 			{
-				if (result.a == source && result.commandType == commandType)
+				if (result.sourceSeries == source && result.commandType == commandType)
 				{
 					return result;
 				}
@@ -50,7 +50,7 @@ namespace ChartCommands3
 		/// <summary>
 		/// The parameters a derived series was made with; empty when it was not made by a command.
 		/// </summary>
-		internal string bol(Series series)
+		internal string GetParameters(Series series)
 		{
 			CommandResult result = this.FindDerived(series);
 			return (result != null) ? result.parameters : string.Empty;
@@ -60,7 +60,7 @@ namespace ChartCommands3
 		{
 			foreach (CommandResult result in this.results)
 			{
-				if (result.b == series)
+				if (result.derivedSeries == series)
 				{
 					return result;
 				}

@@ -82,13 +82,13 @@ namespace ChartCommands
 			{
 				if(current is Dundas.Charting.WinControl.Series)
 				{
-					Dundas.Charting.WinControl.Series series = chart.UI.sc.bok((Dundas.Charting.WinControl.Series)current);
+					Dundas.Charting.WinControl.Series series = chart.UI.derivedSeries.GetSource((Dundas.Charting.WinControl.Series)current);
 					if(series != null)
 					{
 						for(int i=0; i<IndicatorSettingsPanel.SupportedCommands.Length; i++)
 						{
-							ChartCommands3.CommandResult command = chart.UI.sc.a(series, IndicatorSettingsPanel.SupportedCommands[i]);
-							if(command != null && (object)command.b == (object)(Dundas.Charting.WinControl.Series)current)
+							ChartCommands3.CommandResult command = chart.UI.derivedSeries.FindResult(series, IndicatorSettingsPanel.SupportedCommands[i]);
+							if(command != null && command.derivedSeries == current)
 								return false;
 						}
 					}
@@ -123,7 +123,7 @@ namespace ChartCommands
 			{
 				if(current is Dundas.Charting.WinControl.Series)
 				{
-					Dundas.Charting.WinControl.Series series = this.chart.UI.sc.bok((Dundas.Charting.WinControl.Series)current);
+					Dundas.Charting.WinControl.Series series = this.chart.UI.derivedSeries.GetSource((Dundas.Charting.WinControl.Series)current);
 					if(series != null)
 					{
 						this.errorBarSeries = (Dundas.Charting.WinControl.Series)current;
@@ -146,11 +146,11 @@ namespace ChartCommands
 			//
 
 			// First get Error bar comand 
-			ChartCommands3.CommandResult comm = chart.UI.sc.a(this.sourceSeries, Dundas.Charting.WinControl.ChartCommandType.ErrorBar);
+			ChartCommands3.CommandResult comm = chart.UI.derivedSeries.FindResult(this.sourceSeries, Dundas.Charting.WinControl.ChartCommandType.ErrorBar);
 			if(comm != null)
 			{
 				// Use the error bar series created by the command
-				this.errorBarSeries = comm.b;
+				this.errorBarSeries = comm.derivedSeries;
 			}
 			
 			// Error bar series properties
@@ -300,10 +300,10 @@ namespace ChartCommands
 							command.Execute(this.sourceSeries, param);
 
 							// Update copied series
-							ChartCommands3.CommandResult command2 = chart.UI.sc.a(this.sourceSeries, command.CommandType);
+							ChartCommands3.CommandResult command2 = chart.UI.derivedSeries.FindResult(this.sourceSeries, command.CommandType);
 							if(command2 != null)
 							{
-								this.errorBarSeries = command2.b;
+								this.errorBarSeries = command2.derivedSeries;
 							}
 						}
 					}

@@ -125,11 +125,11 @@ namespace ChartCommands
 			{
 				if (obj is Series)
 				{
-					Series series = chart.UI.sc.bok((Series) obj);
+					Series series = chart.UI.derivedSeries.GetSource((Series) obj);
 					if (series != null)
 					{
-						ChartCommands3.CommandResult key = chart.UI.sc.a(series, ChartCommandType.ErrorBar);
-						if (key != null && key.b == (Series) obj)
+						ChartCommands3.CommandResult key = chart.UI.derivedSeries.FindResult(series, ChartCommandType.ErrorBar);
+						if (key != null && key.derivedSeries == (Series) obj)
 						{
 							return false;
 						}
@@ -150,7 +150,7 @@ namespace ChartCommands
 			{
 				if (obj is Series)
 				{
-					Series series = this.chart.UI.sc.bok((Series) obj);
+					Series series = this.chart.UI.derivedSeries.GetSource((Series) obj);
 					if (series != null)
 					{
 						indicatorSeries = (Series) obj;
@@ -169,17 +169,17 @@ namespace ChartCommands
 			int i;
 			for (i = 0; i < SupportedCommands.Length; i++)
 			{
-				ChartCommands3.CommandResult result = chart.UI.sc.a(sourceSeries, SupportedCommands[i]);
+				ChartCommands3.CommandResult result = chart.UI.derivedSeries.FindResult(sourceSeries, SupportedCommands[i]);
 				if (result != null)
 				{
-					indicatorSeries = result.b;
+					indicatorSeries = result.derivedSeries;
 					formulaListBox.SelectedIndex = i + 1;
 					break;
 				}
 			}
 			if (indicatorSeries != null)
 			{
-				string values = chart.UI.sc.bol(indicatorSeries);
+				string values = chart.UI.derivedSeries.GetParameters(indicatorSeries);
 				if (values.Length > 0)
 				{
 					try
@@ -300,10 +300,10 @@ namespace ChartCommands
 								}
 								text = text.TrimEnd(new char[] { ',', '\\' });
 								com.Execute(sourceSeries, "Parameters=" + text);
-								ChartCommands3.CommandResult result = chart.UI.sc.a(sourceSeries, com.CommandType);
+								ChartCommands3.CommandResult result = chart.UI.derivedSeries.FindResult(sourceSeries, com.CommandType);
 								if (result != null)
 								{
-									indicatorSeries = result.b;
+									indicatorSeries = result.derivedSeries;
 								}
 							}
 						}

@@ -87,7 +87,7 @@ namespace Dundas.Charting.WinControl
         /// <summary>
         /// Series the commands derived from other series (indicators, error bars).
         /// </summary>
-        internal ChartCommands3.DerivedSeriesList sc = new ChartCommands3.DerivedSeriesList();
+        internal ChartCommands3.DerivedSeriesList derivedSeries = new ChartCommands3.DerivedSeriesList();
 
 		/// <summary>
 		/// Flag: Has Dispose already been called?
