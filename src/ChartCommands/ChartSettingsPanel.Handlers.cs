@@ -132,12 +132,12 @@ namespace ChartCommands {
     private void PickLabelColor(object A_1, EventArgs A_2)
     {
       ColorPickerDialog ci=new ColorPickerDialog();
-      ci.bey=ChartView.Series[0].FontColor;
+      ci.selectedColor=ChartView.Series[0].FontColor;
       if(ci.ShowDialog(Parent.Parent)==DialogResult.OK) {
-        ColorSwatch.BackColor=ci.bey;
+        ColorSwatch.BackColor=ci.selectedColor;
         colorDirty=true;
         foreach(Series fs in ChartView.Series) {
-          fs.FontColor=ci.bey;
+          fs.FontColor=ci.selectedColor;
         }
       }
       ci.Dispose();

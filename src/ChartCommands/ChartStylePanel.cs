@@ -1374,11 +1374,11 @@ namespace ChartCommands
 		{
 			ColorPickerDialog cpf = new ColorPickerDialog();
 
-			cpf.bey = backGradientEndColor;
+			cpf.selectedColor = backGradientEndColor;
 			if (cpf.ShowDialog((IWin32Window)this.Parent.Parent) == DialogResult.OK)
 			{
-				lblGradientEndColor.BackColor = cpf.bey;
-				backGradientEndColor = cpf.bey;
+				lblGradientEndColor.BackColor = cpf.selectedColor;
+				backGradientEndColor = cpf.selectedColor;
 				backChanged = true;
 			}
 
@@ -1392,11 +1392,11 @@ namespace ChartCommands
 		{
 			ColorPickerDialog cpf = new ColorPickerDialog();
 
-			cpf.bey = lineColor;
+			cpf.selectedColor = lineColor;
 			if (cpf.ShowDialog((IWin32Window)this.Parent.Parent) == DialogResult.OK)
 			{
-				lblLineColor.BackColor = cpf.bey;
-				lineColor = cpf.bey;
+				lblLineColor.BackColor = cpf.selectedColor;
+				lineColor = cpf.selectedColor;
 				lineChanged = true;
 			}
 
@@ -1417,11 +1417,11 @@ namespace ChartCommands
 		{
 			ColorPickerDialog cpf = new ColorPickerDialog();
 
-			cpf.bey = textColor;
+			cpf.selectedColor = textColor;
 			if (cpf.ShowDialog((IWin32Window)this.Parent.Parent) == DialogResult.OK)
 			{
-				lblTextColor.BackColor = cpf.bey;
-				textColor = cpf.bey;
+				lblTextColor.BackColor = cpf.selectedColor;
+				textColor = cpf.selectedColor;
 				textColorChanged = true;
 			}
 
@@ -1450,11 +1450,11 @@ namespace ChartCommands
 		{
 			ColorPickerDialog cpf = new ColorPickerDialog();
 
-			cpf.bey = backColor;
+			cpf.selectedColor = backColor;
 			if (cpf.ShowDialog((IWin32Window)this.Parent.Parent) == DialogResult.OK)
 			{
-				lblBackColor.BackColor = cpf.bey;
-				backColor = cpf.bey;
+				lblBackColor.BackColor = cpf.selectedColor;
+				backColor = cpf.selectedColor;
 				backChanged = true;
 			}
 
