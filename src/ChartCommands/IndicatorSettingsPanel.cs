@@ -41,7 +41,7 @@ namespace ChartCommands
 			parametersChanged = false;
 			foreach (ChartCommandType typ in SupportedCommands)
 			{
-				formulaListBox.Items.Add(FinancialIndicatorCommand.a(typ));
+				formulaListBox.Items.Add(FinancialIndicatorCommand.GetFormulaText(typ));
 			}
 		}
 	
@@ -65,7 +65,7 @@ namespace ChartCommands
 			Dundas.Charting.WinControl.Command com = this.GetCommand(index);
 			if (com != null && sourceSeries != null)
 			{
-				int count = FinancialIndicatorCommand.bni(com.CommandType);
+				int count = FinancialIndicatorCommand.GetYValuesPerPoint(com.CommandType);
 				return count <= sourceSeries.YValuesPerPoint;
 			}
 			return false;
@@ -77,7 +77,7 @@ namespace ChartCommands
 
 			if (formulaListBox.SelectedIndex > 0 && autoLegendCheckBox.Checked)
 			{
-				string text = FinancialIndicatorCommand.c(SupportedCommands[formulaListBox.SelectedIndex - 1]);
+				string text = FinancialIndicatorCommand.GetLegendText(SupportedCommands[formulaListBox.SelectedIndex - 1]);
 				text = text + " (" + sourceSeries.Name + ")";
 				legendTextBox.Text = text;
 			}

@@ -91,7 +91,7 @@ namespace ChartCommands
 		/// <summary>
 		/// Text of a formula in lists: the command's menu text.
 		/// </summary>
-		internal static string a(ChartCommandType type)
+		internal static string GetFormulaText(ChartCommandType type)
 		{
 			return new FinancialIndicatorCommand(type).GetText();
 		}
@@ -99,16 +99,16 @@ namespace ChartCommands
 		/// <summary>
 		/// Legend text of a formula's series, before the source series name.
 		/// </summary>
-		internal static string c(ChartCommandType type)
+		internal static string GetLegendText(ChartCommandType type)
 		{
-			return a(type);
+			return GetFormulaText(type);
 		}
 
 		/// <summary>
 		/// Y values per point a formula needs: high, low and close for the typical price and
 		/// the weighted close, high and low for the median price, one value for the others.
 		/// </summary>
-		internal static int bni(ChartCommandType type)
+		internal static int GetYValuesPerPoint(ChartCommandType type)
 		{
 			switch (type)
 			{
