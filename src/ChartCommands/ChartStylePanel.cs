@@ -213,7 +213,7 @@ namespace ChartCommands
 
 			if (this.fontChanged)
 			{
-				string value = (this.checkBox1.Checked) ? bO.r : bO.q;
+				string value = (this.checkBox1.Checked) ? BoolText.True : BoolText.False;
 				if (Placeholder.ReadProperty(target, 8716) != null) { Placeholder.ReadPropertyTo(target, 8716, value, null); }
 				else if (Placeholder.ReadProperty(target, 13220) != null) { Placeholder.ReadPropertyTo(target, 13220, value, null); }
 			}

@@ -7,14 +7,14 @@ namespace ChartCommands
 
 	internal partial class Placeholder
 	{
-		internal static object ReadProperty(object A_0, short A_1)
+		internal static object ReadProperty(object target, short propertyId)
 		{
-			return ChartCommands.Placeholder.a(A_0, A_1, false, string.Empty, null);
+			return ChartCommands.Placeholder.ReadOrWriteProperty(target, propertyId, false, string.Empty, null);
 		}
 
-		internal static void ReadPropertyTo(object A_0, short A_1, string A_2, BinaryReader A_3)
+		internal static void ReadPropertyTo(object target, short propertyId, string value, BinaryReader reader)
 		{
-			ChartCommands.Placeholder.a(A_0, A_1, true, A_2, A_3);
+			ChartCommands.Placeholder.ReadOrWriteProperty(target, propertyId, true, value, reader);
 		}
 
 		/// <summary>
@@ -22,7 +22,7 @@ namespace ChartCommands
 		/// Reading gives null where the object has no such property; writing takes the value as an
 		/// invariant-culture string and leaves the property as it is for a null string.
 		/// </summary>
-		internal static object a(object target, short propertyId, bool write, string value, BinaryReader reader)
+		internal static object ReadOrWriteProperty(object target, short propertyId, bool write, string value, BinaryReader reader)
 		{
 			string name = System.Enum.GetName(typeof(SerializableProperties), (int)propertyId);
 			System.ComponentModel.PropertyDescriptor property = (name == null) ? null : System.ComponentModel.TypeDescriptor.GetProperties(target)[name];
@@ -133,12 +133,12 @@ namespace ChartCommands
 	}
 
 	/// <summary>
-	/// The invariant texts of true and false, as Placeholder.a reads them for a bool property.
+	/// The invariant texts of true and false, as Placeholder.ReadOrWriteProperty reads them for a bool property.
 	/// </summary>
-	internal static class bO
+	internal static class BoolText
 	{
-		internal static string r = bool.TrueString;
+		internal static string True = bool.TrueString;
 
-		internal static string q = bool.FalseString;
+		internal static string False = bool.FalseString;
 	}
 }
