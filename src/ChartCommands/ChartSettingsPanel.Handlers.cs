@@ -10,7 +10,7 @@ using DrawingRectangle=System.Drawing.Rectangle;
 namespace ChartCommands {
   internal partial class ChartSettingsPanel : UserControl, IChartPropertyPage
   {
-    private void OnShowValuesChanged(object A_1, EventArgs A_2)
+    private void OnShowValuesChanged(object sender, EventArgs e)
     {
       if(!isLoading) {
         showAsValueChanged=true;
@@ -27,13 +27,13 @@ namespace ChartCommands {
       AngleLabel.Enabled=ShowValuesCheckBox.Checked;
       DecimalsLabel.Enabled=ShowValuesCheckBox.Checked;
       FormatLabel.Enabled=ShowValuesCheckBox.Checked;
-      foreach(Series ci in ChartView.Series) {
-        ci.ShowLabelAsValue=ShowValuesCheckBox.Checked;
+      foreach(Series series in ChartView.Series) {
+        series.ShowLabelAsValue=ShowValuesCheckBox.Checked;
       }
       return;
     }
 
-    private void OnSmartLabelsChanged(object A_1, EventArgs A_2)
+    private void OnSmartLabelsChanged(object sender, EventArgs e)
     {
       if(!isLoading) {
         smartLabelsChanged=true;
@@ -41,13 +41,13 @@ namespace ChartCommands {
       if(SmartLabelsCheckBox.Checked) {
         AngleInput.Value=0;
       }
-      foreach(Series ci in ChartView.Series) {
-        ci.SmartLabels.Enabled=SmartLabelsCheckBox.Checked;
+      foreach(Series series in ChartView.Series) {
+        series.SmartLabels.Enabled=SmartLabelsCheckBox.Checked;
       }
       return;
     }
 
-    private void OnAngleChanged(object A_1, EventArgs A_2)
+    private void OnAngleChanged(object sender, EventArgs e)
     {
       if(!isLoading) {
         angleChanged=true;
@@ -55,65 +55,65 @@ namespace ChartCommands {
       if(AngleInput.Value>0) {
         SmartLabelsCheckBox.Checked=false;
       }
-      foreach(Series ci in ChartView.Series) {
-        ci.FontAngle=(int)AngleInput.Value;
+      foreach(Series series in ChartView.Series) {
+        series.FontAngle=(int)AngleInput.Value;
       }
       return;
     }
 
-    private void OnAttributeRadioChanged(object A_1, EventArgs A_2)
+    private void OnAttributeRadioChanged(object sender, EventArgs e)
     {
       if(!isLoading) {
         attributeChanged=true;
       }
-      if(((RadioButton)A_1).Checked) {
-        foreach(Series ci in ChartView.Series) {
-          string id=(string)((Control)((RadioButton)A_1)).Tag;
+      if(((RadioButton)sender).Checked) {
+        foreach(Series series in ChartView.Series) {
+          string id=(string)((RadioButton)sender).Tag;
           if(id==StringDecoder.a("ᒪᓞᓝᓘ")) {
-            ci.DeleteAttribute(StringDecoder.a("ᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ"));
+            series.DeleteAttribute(StringDecoder.a("ᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ"));
           }
           else {
-            ci[StringDecoder.a("ᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ")]=id;
+            series[StringDecoder.a("ᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ")]=id;
           }
         }
       }
     }
 
-    private void OnAttributeSelected(object A_1, EventArgs A_2)
+    private void OnAttributeSelected(object sender, EventArgs e)
     {
       if(!isLoading) {
         attributeChanged=true;
       }
-      foreach(Series ci in ChartView.Series) {
-        ci[selectedAttribute]=(string)AttributeComboBox.SelectedItem;
+      foreach(Series series in ChartView.Series) {
+        series[selectedAttribute]=(string)AttributeComboBox.SelectedItem;
       }
       return;
     }
 
-    private void ApplyLabelFormat(object A_1, EventArgs A_2)
+    private void ApplyLabelFormat(object sender, EventArgs e)
     {
       if(!isLoading) {
         formatChanged=true;
       }
       if(FormatComboBox.SelectedIndex>=0) {
         DecimalsInput.Enabled=FormatComboBox.SelectedIndex != 3;
-        string fs;
-        string []Nt={StringDecoder.a("ᒬ"),StringDecoder.a("ᒮ"),StringDecoder.a("ᒯ"),StringDecoder.a("ᒰ"),StringDecoder.a("ᒷ"),StringDecoder.a("ᒹ")};
-        fs=Nt[FormatComboBox.SelectedIndex];
-        fs+=((int)DecimalsInput.Value).ToString();
-        foreach(Series ci in ChartView.Series) {
-          ci.LabelFormat=fs;
+        string format;
+        string []formats={StringDecoder.a("ᒬ"),StringDecoder.a("ᒮ"),StringDecoder.a("ᒯ"),StringDecoder.a("ᒰ"),StringDecoder.a("ᒷ"),StringDecoder.a("ᒹ")};
+        format=formats[FormatComboBox.SelectedIndex];
+        format+=((int)DecimalsInput.Value).ToString();
+        foreach(Series series in ChartView.Series) {
+          series.LabelFormat=format;
         }
       }
     }
 
-    private void OnFormatIndexChanged(object A_1, EventArgs A_2)
+    private void OnFormatIndexChanged(object sender, EventArgs e)
     {
-      ApplyLabelFormat(A_1,A_2);
+      ApplyLabelFormat(sender,e);
       return;
     }
 
-    private void OnDecimalsChanged(object A_1, EventArgs A_2)
+    private void OnDecimalsChanged(object sender, EventArgs e)
     {
       if(!isLoading) {
         formatChanged=true;
@@ -121,35 +121,35 @@ namespace ChartCommands {
       return;
     }
 
-    private void OnDecimalsValidated(object A_1, EventArgs A_2)
+    private void OnDecimalsValidated(object sender, EventArgs e)
     {
       if(!isLoading&&formatChanged) {
-        ApplyLabelFormat(A_1,A_2);
+        ApplyLabelFormat(sender,e);
       }
       return;
     }
 
-    private void PickLabelColor(object A_1, EventArgs A_2)
+    private void PickLabelColor(object sender, EventArgs e)
     {
-      ColorPickerDialog ci=new ColorPickerDialog();
-      ci.selectedColor=ChartView.Series[0].FontColor;
-      if(ci.ShowDialog(Parent.Parent)==DialogResult.OK) {
-        ColorSwatch.BackColor=ci.selectedColor;
+      ColorPickerDialog picker=new ColorPickerDialog();
+      picker.selectedColor=ChartView.Series[0].FontColor;
+      if(picker.ShowDialog(Parent.Parent)==DialogResult.OK) {
+        ColorSwatch.BackColor=picker.selectedColor;
         colorDirty=true;
-        foreach(Series fs in ChartView.Series) {
-          fs.FontColor=ci.selectedColor;
+        foreach(Series series in ChartView.Series) {
+          series.FontColor=picker.selectedColor;
         }
       }
-      ci.Dispose();
+      picker.Dispose();
       return;
     }
 
-    private void PickLabelFont(object A_1, EventArgs A_2)
+    private void PickLabelFont(object sender, EventArgs e)
     {
       if(FontPicker.ShowDialog(this)==DialogResult.OK) {
         fontChanged=true;
-        foreach(Series ci in ChartView.Series) {
-          ci.Font=FontPicker.Font;
+        foreach(Series series in ChartView.Series) {
+          series.Font=FontPicker.Font;
         }
       }
       return;
