@@ -128,8 +128,8 @@ namespace ChartCommands
 					Series series = chart.UI.derivedSeries.GetSource((Series) obj);
 					if (series != null)
 					{
-						ChartCommands3.CommandResult key = chart.UI.derivedSeries.FindResult(series, ChartCommandType.ErrorBar);
-						if (key != null && key.derivedSeries == (Series) obj)
+						ChartCommands3.CommandResult result = chart.UI.derivedSeries.FindResult(series, ChartCommandType.ErrorBar);
+						if (result != null && result.derivedSeries == (Series) obj)
 						{
 							return false;
 						}
