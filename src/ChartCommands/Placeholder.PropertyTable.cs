@@ -25,93 +25,93 @@ namespace ChartCommands
 		{
 			ArrayList list = new ArrayList();
 			if (target is Chart)
-				list.AddRange((ICollection) Placeholder.PropertySetBif);
+				list.AddRange((ICollection) Placeholder.ChartProperties);
 			if (target is NamedImage)
-				list.AddRange((ICollection) Placeholder.PropertySetBig);
+				list.AddRange((ICollection) Placeholder.NamedImageProperties);
 			if (target is Series)
-				list.AddRange((ICollection) Placeholder.PropertySetBih);
+				list.AddRange((ICollection) Placeholder.SeriesProperties);
 			if (target is DataPoint)
-				list.AddRange((ICollection) Placeholder.PropertySetD);
+				list.AddRange((ICollection) Placeholder.DataPointProperties);
 			if (target is DataPointAttributes)
-				list.AddRange((ICollection) Placeholder.PropertySetE);
+				list.AddRange((ICollection) Placeholder.DataPointAttributesProperties);
 			if (target is FinancialMarker)
-				list.AddRange((ICollection) Placeholder.PropertySetF);
+				list.AddRange((ICollection) Placeholder.FinancialMarkerProperties);
 			if (target is SmartLabelsStyle)
-				list.AddRange((ICollection) Placeholder.PropertySetG);
+				list.AddRange((ICollection) Placeholder.SmartLabelsStyleProperties);
 			if (target is Legend)
-				list.AddRange((ICollection) Placeholder.PropertySetH);
+				list.AddRange((ICollection) Placeholder.LegendProperties);
 			if (target is ElementPosition)
-				list.AddRange((ICollection) Placeholder.PropertySetI);
+				list.AddRange((ICollection) Placeholder.ElementPositionProperties);
 			if (target is LegendItem)
-				list.AddRange((ICollection) Placeholder.PropertySetJ);
+				list.AddRange((ICollection) Placeholder.LegendItemProperties);
 			if (target is Title)
-				list.AddRange((ICollection) Placeholder.PropertySetK);
+				list.AddRange((ICollection) Placeholder.TitleProperties);
 			if (target is ArrowAnnotation)
-				list.AddRange((ICollection) Placeholder.PropertySetL);
+				list.AddRange((ICollection) Placeholder.ArrowAnnotationProperties);
 			if (target is Annotation)
-				list.AddRange((ICollection) Placeholder.PropertySetM);
+				list.AddRange((ICollection) Placeholder.AnnotationProperties);
 			if (target is AnnotationSmartLabelsStyle)
-				list.AddRange((ICollection) Placeholder.PropertySetN);
+				list.AddRange((ICollection) Placeholder.AnnotationSmartLabelsStyleProperties);
 			if (target is TextAnnotation)
-				list.AddRange((ICollection) Placeholder.PropertySetO);
+				list.AddRange((ICollection) Placeholder.TextAnnotationProperties);
 			if (target is CalloutAnnotation)
-				list.AddRange((ICollection) Placeholder.PropertySetP);
+				list.AddRange((ICollection) Placeholder.CalloutAnnotationProperties);
 			if (target is AnnotationGroup)
-				list.AddRange((ICollection) Placeholder.PropertySetQ);
+				list.AddRange((ICollection) Placeholder.AnnotationGroupProperties);
 			if (target is ImageAnnotation)
-				list.AddRange((ICollection) Placeholder.PropertySetR);
+				list.AddRange((ICollection) Placeholder.ImageAnnotationProperties);
 			if (target is LineAnnotation)
-				list.AddRange((ICollection) Placeholder.PropertySetS);
+				list.AddRange((ICollection) Placeholder.LineAnnotationProperties);
 			if (target is PolylineAnnotation)
-				list.AddRange((ICollection) Placeholder.PropertySetT);
+				list.AddRange((ICollection) Placeholder.PolylineAnnotationProperties);
 			if (target is AnnotationPathPoint)
-				list.AddRange((ICollection) Placeholder.PropertySetU);
+				list.AddRange((ICollection) Placeholder.AnnotationPathPointProperties);
 			if (target is PolygonAnnotation)
-				list.AddRange((ICollection) Placeholder.PropertySetV);
+				list.AddRange((ICollection) Placeholder.PolygonAnnotationProperties);
 			if (target is RectangleAnnotation)
-				list.AddRange((ICollection) Placeholder.PropertySetW);
+				list.AddRange((ICollection) Placeholder.RectangleAnnotationProperties);
 			if (target is Border3DAnnotation)
-				list.AddRange((ICollection) Placeholder.PropertySetX);
+				list.AddRange((ICollection) Placeholder.Border3DAnnotationProperties);
 			if (target is BorderSkinAttributes)
-				list.AddRange((ICollection) Placeholder.PropertySetY);
+				list.AddRange((ICollection) Placeholder.BorderSkinAttributesProperties);
 			if (target is ChartArea)
-				list.AddRange((ICollection) Placeholder.PropertySetZ);
+				list.AddRange((ICollection) Placeholder.ChartAreaProperties);
 			if (target is Cursor)
-				list.AddRange((ICollection) Placeholder.PropertySetUpperA);
+				list.AddRange((ICollection) Placeholder.CursorProperties);
 			if (target is Axis)
-				list.AddRange((ICollection) Placeholder.PropertySetUpperB);
+				list.AddRange((ICollection) Placeholder.AxisProperties);
 			if (target is Grid)
-				list.AddRange((ICollection) Placeholder.PropertySetUpperC);
+				list.AddRange((ICollection) Placeholder.GridProperties);
 			if (target is TickMark)
-				list.AddRange((ICollection) Placeholder.PropertySetUpperD);
+				list.AddRange((ICollection) Placeholder.TickMarkProperties);
 			if (target is StripLine)
-				list.AddRange((ICollection) Placeholder.PropertySetUpperE);
+				list.AddRange((ICollection) Placeholder.StripLineProperties);
 			if (target is AxisLabels)
-				list.AddRange((ICollection) Placeholder.PropertySetUpperF);
+				list.AddRange((ICollection) Placeholder.AxisLabelsProperties);
 			if (target is Label)
-				list.AddRange((ICollection) Placeholder.PropertySetUpperG);
+				list.AddRange((ICollection) Placeholder.LabelProperties);
 			if (target is CustomLabel)
-				list.AddRange((ICollection) Placeholder.PropertySetUpperH);
+				list.AddRange((ICollection) Placeholder.CustomLabelProperties);
 			if (target is AxisScale)
-				list.AddRange((ICollection) Placeholder.PropertySetUpperI);
+				list.AddRange((ICollection) Placeholder.AxisScaleProperties);
 			if (target is AxisDataView)
-				list.AddRange((ICollection) Placeholder.PropertySetUpperJ);
+				list.AddRange((ICollection) Placeholder.AxisDataViewProperties);
 			if (target is AxisScrollBar)
-				list.AddRange((ICollection) Placeholder.PropertySetUpperK);
+				list.AddRange((ICollection) Placeholder.AxisScrollBarProperties);
 			if (target is ChartArea3D)
-				list.AddRange((ICollection) Placeholder.PropertySetUpperL);
+				list.AddRange((ICollection) Placeholder.ChartArea3DProperties);
 			if (target is ChartArea3DStyle)
-				list.AddRange((ICollection) Placeholder.PropertySetUpperM);
+				list.AddRange((ICollection) Placeholder.ChartArea3DStyleProperties);
 			if (target is ChartUI)
-				list.AddRange((ICollection) Placeholder.PropertySetUpperN);
+				list.AddRange((ICollection) Placeholder.ChartUIProperties);
 			if (target is ContextMenuAttributes)
-				list.AddRange((ICollection) Placeholder.PropertySetUpperO);
+				list.AddRange((ICollection) Placeholder.ContextMenuAttributesProperties);
 			if (target is CommandUIItem)
-				list.AddRange((ICollection) Placeholder.PropertySetUpperP);
+				list.AddRange((ICollection) Placeholder.CommandUIItemProperties);
 			if (target is ToolbarAttributes)
-				list.AddRange((ICollection) Placeholder.PropertySetUpperQ);
+				list.AddRange((ICollection) Placeholder.ToolbarAttributesProperties);
 			if (target is Command)
-				list.AddRange((ICollection) Placeholder.PropertySetUpperR);
+				list.AddRange((ICollection) Placeholder.CommandProperties);
 			for (int index1 = 0; index1 < list.Count; ++index1)
 			{
 				for (int index2 = index1 + 1; index2 < list.Count; ++index2)

@@ -41,93 +41,93 @@ namespace ChartCommands
 			return null;
 		}
 
-		internal static SerializableProperties[] PropertySetBif;
+		internal static SerializableProperties[] ChartProperties;
 
-		internal static SerializableProperties[] PropertySetBig;
+		internal static SerializableProperties[] NamedImageProperties;
 
-		internal static SerializableProperties[] PropertySetBih;
+		internal static SerializableProperties[] SeriesProperties;
 
-		internal static SerializableProperties[] PropertySetD;
+		internal static SerializableProperties[] DataPointProperties;
 
-		internal static SerializableProperties[] PropertySetE;
+		internal static SerializableProperties[] DataPointAttributesProperties;
 
-		internal static SerializableProperties[] PropertySetF;
+		internal static SerializableProperties[] FinancialMarkerProperties;
 
-		internal static SerializableProperties[] PropertySetG;
+		internal static SerializableProperties[] SmartLabelsStyleProperties;
 
-		internal static SerializableProperties[] PropertySetH;
+		internal static SerializableProperties[] LegendProperties;
 
-		internal static SerializableProperties[] PropertySetI;
+		internal static SerializableProperties[] ElementPositionProperties;
 
-		internal static SerializableProperties[] PropertySetJ;
+		internal static SerializableProperties[] LegendItemProperties;
 
-		internal static SerializableProperties[] PropertySetK;
+		internal static SerializableProperties[] TitleProperties;
 
-		internal static SerializableProperties[] PropertySetL;
+		internal static SerializableProperties[] ArrowAnnotationProperties;
 
-		internal static SerializableProperties[] PropertySetM;
+		internal static SerializableProperties[] AnnotationProperties;
 
-		internal static SerializableProperties[] PropertySetN;
+		internal static SerializableProperties[] AnnotationSmartLabelsStyleProperties;
 
-		internal static SerializableProperties[] PropertySetO;
+		internal static SerializableProperties[] TextAnnotationProperties;
 
-		internal static SerializableProperties[] PropertySetP;
+		internal static SerializableProperties[] CalloutAnnotationProperties;
 
-		internal static SerializableProperties[] PropertySetQ;
+		internal static SerializableProperties[] AnnotationGroupProperties;
 
-		internal static SerializableProperties[] PropertySetR;
+		internal static SerializableProperties[] ImageAnnotationProperties;
 
-		internal static SerializableProperties[] PropertySetS;
+		internal static SerializableProperties[] LineAnnotationProperties;
 
-		internal static SerializableProperties[] PropertySetT;
+		internal static SerializableProperties[] PolylineAnnotationProperties;
 
-		internal static SerializableProperties[] PropertySetU;
+		internal static SerializableProperties[] AnnotationPathPointProperties;
 
-		internal static SerializableProperties[] PropertySetV;
+		internal static SerializableProperties[] PolygonAnnotationProperties;
 
-		internal static SerializableProperties[] PropertySetW;
+		internal static SerializableProperties[] RectangleAnnotationProperties;
 
-		internal static SerializableProperties[] PropertySetX;
+		internal static SerializableProperties[] Border3DAnnotationProperties;
 
-		internal static SerializableProperties[] PropertySetY;
+		internal static SerializableProperties[] BorderSkinAttributesProperties;
 
-		internal static SerializableProperties[] PropertySetZ;
+		internal static SerializableProperties[] ChartAreaProperties;
 
-		internal static SerializableProperties[] PropertySetUpperA;
+		internal static SerializableProperties[] CursorProperties;
 
-		internal static SerializableProperties[] PropertySetUpperB;
+		internal static SerializableProperties[] AxisProperties;
 
-		internal static SerializableProperties[] PropertySetUpperC;
+		internal static SerializableProperties[] GridProperties;
 
-		internal static SerializableProperties[] PropertySetUpperD;
+		internal static SerializableProperties[] TickMarkProperties;
 
-		internal static SerializableProperties[] PropertySetUpperE;
+		internal static SerializableProperties[] StripLineProperties;
 
-		internal static SerializableProperties[] PropertySetUpperF;
+		internal static SerializableProperties[] AxisLabelsProperties;
 
-		internal static SerializableProperties[] PropertySetUpperG;
+		internal static SerializableProperties[] LabelProperties;
 
-		internal static SerializableProperties[] PropertySetUpperH;
+		internal static SerializableProperties[] CustomLabelProperties;
 
-		internal static SerializableProperties[] PropertySetUpperI;
+		internal static SerializableProperties[] AxisScaleProperties;
 
-		internal static SerializableProperties[] PropertySetUpperJ;
+		internal static SerializableProperties[] AxisDataViewProperties;
 
-		internal static SerializableProperties[] PropertySetUpperK;
+		internal static SerializableProperties[] AxisScrollBarProperties;
 
-		internal static SerializableProperties[] PropertySetUpperL;
+		internal static SerializableProperties[] ChartArea3DProperties;
 
-		internal static SerializableProperties[] PropertySetUpperM;
+		internal static SerializableProperties[] ChartArea3DStyleProperties;
 
-		internal static SerializableProperties[] PropertySetUpperN;
+		internal static SerializableProperties[] ChartUIProperties;
 
-		internal static SerializableProperties[] PropertySetUpperO;
+		internal static SerializableProperties[] ContextMenuAttributesProperties;
 
-		internal static SerializableProperties[] PropertySetUpperP;
+		internal static SerializableProperties[] CommandUIItemProperties;
 
-		internal static SerializableProperties[] PropertySetUpperQ;
+		internal static SerializableProperties[] ToolbarAttributesProperties;
 
-		internal static SerializableProperties[] PropertySetUpperR;
+		internal static SerializableProperties[] CommandProperties;
 
 		internal static Hashtable LoadedPropertyCache;
 	}
