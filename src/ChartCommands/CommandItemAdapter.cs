@@ -37,8 +37,8 @@ namespace ChartCommands
 		}
 		protected override bool DoUpdateUI(Dundas.Charting.WinControl.UpdateUIPart part)
 		{
-			bool wasUpdating = base.GetCommand().tc;
-			base.GetCommand().tc = true;
+			bool wasUpdating = base.GetCommand().isUpdatingUI;
+			base.GetCommand().isUpdatingUI = true;
 			bool result;
 			try
 			{
@@ -68,7 +68,7 @@ namespace ChartCommands
                         {
                             if (base.GetCommand().SubCommands.Count > 0)
                             {
-                                if (base.GetCommand().UseLastSubCommand && base.GetCommand().b() != null)
+                                if (base.GetCommand().UseLastSubCommand && base.GetCommand().GetLastSubCommand() != null)
                                 {
                                     if (this.GetButtonControl().GetButtonStyle() != CoolBarButtonStyle.DropButton)
                                     {
@@ -111,7 +111,7 @@ namespace ChartCommands
 			}
 			finally
 			{
-				base.GetCommand().tc = wasUpdating;
+				base.GetCommand().isUpdatingUI = wasUpdating;
 			}
 			return result;
 		}

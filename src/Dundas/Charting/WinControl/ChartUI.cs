@@ -217,7 +217,7 @@ namespace Dundas.Charting.WinControl
                     newCommands.b(true);
                     foreach (Command command in this.commands)
                     {
-                        if (command.f())
+                        if (command.IsUserDefined())
                         {
                             newCommands.Add(command);
                         }
@@ -485,7 +485,7 @@ namespace Dundas.Charting.WinControl
         /// <returns></returns>
 	    internal int GetCommandImageIndex( Command command )
 	    {
-		    string text = command.bnu();
+		    string text = command.GetImageKey();
 		    if( this.imagesHash.Contains( text ) )
 		    {
 			    return (int)this.imagesHash[ text ];
@@ -507,7 +507,7 @@ namespace Dundas.Charting.WinControl
         /// <returns></returns>
         internal void UpdateCommandImage( Command command )
         {
-            string text = command.bnu();
+            string text = command.GetImageKey();
             int count = -1;
             if( this.imagesHash.Contains( text ) )
             {
@@ -565,7 +565,7 @@ namespace Dundas.Charting.WinControl
                 if (this.pendingCommand != null)
                 {
                     this.RestoreCursor();
-			        this.pendingCommand.TargetCommand.bnr();
+			        this.pendingCommand.TargetCommand.RefreshState();
 					this.pendingCommand.Run( this.hitTestResult );
                     if (this.pendingCommand.TargetCommand.CommandType == ChartCommandType.AddTextAnnotation ||
                         this.pendingCommand.TargetCommand.CommandType == ChartCommandType.AddCalloutAnnotation)
@@ -665,7 +665,7 @@ namespace Dundas.Charting.WinControl
             {
                 foreach (Command command in this.commands)
                 {
-                    command.bof();
+                    command.InitializeImage();
                 }
             }
         }
@@ -680,7 +680,7 @@ namespace Dundas.Charting.WinControl
         /// <returns>True if command fired.</returns>
         private bool CheckKeyboardShortcuts(Command command, Keys keys, string commandParams)
         {
-            if (command.Enabled && command.bnw() == keys)
+            if (command.Enabled && command.GetShortcutKeys() == keys)
             {
                 command.Execute(null, commandParams);
                 return true;

@@ -32,7 +32,7 @@ namespace Dundas.Charting.WinControl
 		private Command lastSubCommand = null;
 
 		// Indicates that the command's UI is being updated.
-		internal bool tc = false;
+		internal bool isUpdatingUI = false;
 
 		public Command()
 		{
@@ -200,7 +200,7 @@ namespace Dundas.Charting.WinControl
 		/// <summary>
 		/// Command UI objects bound to the command.
 		/// </summary>
-		internal IList a()
+		internal IList GetCommandUIs()
 		{
 			return this.commandUIs;
 		}
@@ -208,7 +208,7 @@ namespace Dundas.Charting.WinControl
 		/// <summary>
 		/// The sub-command that was run last.
 		/// </summary>
-		internal object b()
+		internal object GetLastSubCommand()
 		{
 			return this.lastSubCommand;
 		}
@@ -216,7 +216,7 @@ namespace Dundas.Charting.WinControl
 		/// <summary>
 		/// Key of the command image.
 		/// </summary>
-		internal string bnu()
+		internal string GetImageKey()
 		{
 			return this.name;
 		}
@@ -224,7 +224,7 @@ namespace Dundas.Charting.WinControl
 		/// <summary>
 		/// Keys of the command's shortcut.
 		/// </summary>
-		internal Keys bnw()
+		internal Keys GetShortcutKeys()
 		{
 			return (Keys)this.shortcut;
 		}
@@ -232,7 +232,7 @@ namespace Dundas.Charting.WinControl
 		/// <summary>
 		/// Indicates that the user defined the command.
 		/// </summary>
-		internal bool f()
+		internal bool IsUserDefined()
 		{
 			return !this.IsPredefined();
 		}
@@ -240,7 +240,7 @@ namespace Dundas.Charting.WinControl
 		/// <summary>
 		/// Sets the command up at run time: its image goes into the image list.
 		/// </summary>
-		internal void bof()
+		internal void InitializeImage()
 		{
 			this.imageIndex = -1;
 			if (this.ImageIndex != -1)
@@ -249,14 +249,14 @@ namespace Dundas.Charting.WinControl
 			}
 			foreach (Command subCommand in this.subCommands)
 			{
-				subCommand.bof();
+				subCommand.InitializeImage();
 			}
 		}
 
 		/// <summary>
 		/// Called before a command placed by a click runs.
 		/// </summary>
-		internal void bnr()
+		internal void RefreshState()
 		{
 			this.UpdateUI(UpdateUIPart.State);
 		}
@@ -330,7 +330,7 @@ namespace Dundas.Charting.WinControl
 		/// </summary>
 		internal void UpdateUI(UpdateUIPart part)
 		{
-			if (this.tc)
+			if (this.isUpdatingUI)
 			{
 				return;
 			}
@@ -379,7 +379,7 @@ namespace Dundas.Charting.WinControl
 			item.Checked = this.IsToggled(chartUI, parameters);
 			if (this.subCommands.Count > 0)
 			{
-				this.a(item, parameters);
+				this.AddSubMenuItems(item, parameters);
 			}
 			if (this.subCommands.Count == 0 || this.GetInterfaceType() != CommandInterfaceType.Container)
 			{
@@ -392,7 +392,7 @@ namespace Dundas.Charting.WinControl
 		/// <summary>
 		/// Fills a menu item with the menu items of the sub-commands.
 		/// </summary>
-		internal void a(MenuItem menuItem, string parameters)
+		internal void AddSubMenuItems(MenuItem menuItem, string parameters)
 		{
 			foreach (MenuItem item in this.GetSubMenuItems(parameters))
 			{

@@ -94,7 +94,7 @@ namespace Dundas.Charting.WinControl
 		{
 			foreach (Command command in this.List)
 			{
-				if (command.f())
+				if (command.IsUserDefined())
 				{
 					return true;
 				}

@@ -72,8 +72,8 @@ namespace Dundas.Charting.WinControl {
 						}
 					}
 				}
-				if(!GetCommand().a().Contains(this)) {
-					GetCommand().a().Add(this);
+				if(!GetCommand().GetCommandUIs().Contains(this)) {
+					GetCommand().GetCommandUIs().Add(this);
 					if(!OwnerChart.Chart.b()) {
 						UpdateUI(UpdateUIPart.Complete);
 					}
@@ -87,8 +87,8 @@ namespace Dundas.Charting.WinControl {
 
 		internal void Detach() {
 			if(IsAttached()) {
-				if(GetCommand()!=null&&GetCommand().a().Contains(this)) {
-					GetCommand().a().Remove(this);
+				if(GetCommand()!=null&&GetCommand().GetCommandUIs().Contains(this)) {
+					GetCommand().GetCommandUIs().Remove(this);
 				}
 
 				if(!DoDetach()) {
@@ -230,7 +230,7 @@ namespace Dundas.Charting.WinControl {
 			if(GetCommand().SubCommands.Count > 0) {
 				MenuItem mi=(MenuItem)(Component);
 				mi.MenuItems.Clear();
-				GetCommand().a(mi,null);
+				GetCommand().AddSubMenuItems(mi,null);
 			}
 		}
 
