@@ -110,7 +110,7 @@ namespace Dundas.Charting.WinControl
 			this.components.Add(this.menuBuilder);
 			this.menuBuilder.SetImageList(this.imagesList);
 			this.commands = new CommandCollection(this);
-			this.commands.b();
+			this.commands.AddDefaultCommands();
 			this.contextMenuAttr = new ContextMenuAttributes(this);
 			this.toolbarAttr = new ToolbarAttributes(this);
 			this.eventSink = new ChartEventSink(this);
@@ -214,7 +214,7 @@ namespace Dundas.Charting.WinControl
                 if (this.isReady && this.Chart != null && this.Chart.biy)
                 {
                     CommandCollection newCommands = new CommandCollection(null);
-                    newCommands.b(true);
+                    newCommands.SetListOnly(true);
                     foreach (Command command in this.commands)
                     {
                         if (command.IsUserDefined())
@@ -239,7 +239,7 @@ namespace Dundas.Charting.WinControl
 		[Browsable(false)]
 		public bool ShouldSerializeCommands()
 		{
-			return this.commands.bog();
+			return this.commands.HasUserDefinedCommands();
 		}
 
         /// <summary>
@@ -251,7 +251,7 @@ namespace Dundas.Charting.WinControl
         {
             if (ShouldSerializeCommands())
             {
-                this.commands.a();
+                this.commands.ResetToDefaults();
             }
         }
 		

@@ -43,12 +43,12 @@ namespace Dundas.Charting.WinControl
 		{
 			this.commandType = commandType;
 			this.name = commandType.ToString();
-			this.subCommands.ti = true;
+			this.subCommands.isAddingDefaults = true;
 			foreach (ChartCommandType subType in this.GetChartCommand().GetSubCommandTypes())
 			{
 				this.subCommands.Add(new Command(subType));
 			}
-			this.subCommands.ti = false;
+			this.subCommands.isAddingDefaults = false;
 			this.subCommands.SetIsDirty(false);
 		}
 

@@ -68,21 +68,21 @@ namespace Dundas.Charting.WinControl
 		/// <summary>
 		/// Fills the collection with the default commands.
 		/// </summary>
-		internal void b()
+		internal void AddDefaultCommands()
 		{
-			this.ti = true;
+			this.isAddingDefaults = true;
 			foreach (ChartCommandType type in CommandRegistry.CommandTypes)
 			{
 				this.Add(new Command(type));
 			}
-			this.ti = false;
+			this.isAddingDefaults = false;
 			this.SetIsDirty(false);
 		}
 
 		/// <summary>
 		/// Makes the collection a plain list of commands that keep their own parents.
 		/// </summary>
-		internal void b(bool listOnly)
+		internal void SetListOnly(bool listOnly)
 		{
 			this.listOnly = listOnly;
 		}
@@ -90,7 +90,7 @@ namespace Dundas.Charting.WinControl
 		/// <summary>
 		/// Indicates that the collection holds commands the user defined.
 		/// </summary>
-		internal bool bog()
+		internal bool HasUserDefinedCommands()
 		{
 			foreach (Command command in this.List)
 			{
@@ -105,10 +105,10 @@ namespace Dundas.Charting.WinControl
 		/// <summary>
 		/// Resets the collection to the default commands.
 		/// </summary>
-		internal void a()
+		internal void ResetToDefaults()
 		{
 			this.Clear();
-			this.b();
+			this.AddDefaultCommands();
 		}
 
 		protected override void OnInsertComplete(int index, object value)

@@ -142,7 +142,7 @@ namespace Dundas.Charting.WinControl
         {
             if (this.IsChartUIReady())
             {
-                this.ChartUI.DispatchCommandMessage(CommandMessage.CommandElementRemoved, this, this.Collection.ti);
+                this.ChartUI.DispatchCommandMessage(CommandMessage.CommandElementRemoved, this, this.Collection.isAddingDefaults);
             }
         }
 
@@ -153,7 +153,7 @@ namespace Dundas.Charting.WinControl
         {
             if (this.IsChartUIReady())
             {
-                this.ChartUI.DispatchCommandMessage(CommandMessage.CommandElementAdded, this, this.Collection.ti);
+                this.ChartUI.DispatchCommandMessage(CommandMessage.CommandElementAdded, this, this.Collection.isAddingDefaults);
             }
         }
 

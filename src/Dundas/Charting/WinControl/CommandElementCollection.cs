@@ -20,7 +20,7 @@ namespace Dundas.Charting.WinControl
 		private bool isDirty = false;
 
 		// Indicates that the elements are being added by the program (defaults, loading).
-		internal bool ti = false;
+		internal bool isAddingDefaults = false;
 
 		internal CommandElementCollection(ChartElement2 parent)
 		{
