@@ -119,10 +119,10 @@ namespace Dundas.Charting.WinControl
 		public AnnotationCollection Annotations { get; } = new AnnotationCollection();
 	}
 
-	// The chart's annotations; fq is the annotation being placed with the mouse, if any.
+	// The chart's annotations; placingAnnotation is the annotation being placed with the mouse, if any.
 	public class AnnotationCollection : CollectionBase
 	{
-		internal object fq = null;
+		internal object placingAnnotation = null;
 
 		public Annotation this[int index]
 		{

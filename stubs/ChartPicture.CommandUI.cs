@@ -13,7 +13,7 @@ namespace Dundas.Charting.WinControl
 
 		internal ChartUIType ChartUIType = ChartUIType.Chart;
 
-		// The annotations; fq is the annotation being placed with the mouse, if any.
+		// The annotations; placingAnnotation is the annotation being placed with the mouse, if any.
 		internal AnnotationCollection Annotations = new AnnotationCollection();
 
 		internal Chart Chart
@@ -22,17 +22,17 @@ namespace Dundas.Charting.WinControl
 		}
 
 		// Design mode: the command UI is edited, not used.
-		internal bool biy
+		internal bool DesignMode
 		{
 			get { return this.chart.IsDesignMode(); }
 		}
 
-		internal bool b()
+		internal bool IsDesignMode()
 		{
 			return this.chart.IsDesignMode();
 		}
 
-		internal ServiceContainer biq
+		internal ServiceContainer ServiceContainer
 		{
 			get { return (ServiceContainer)this.common.container; }
 		}
@@ -53,7 +53,7 @@ namespace Dundas.Charting.WinControl
 		}
 
 		// The cursor the chart goes back to.
-		internal Cursor bjh
+		internal Cursor OriginalCursor
 		{
 			get { return this.chart._originalCursor; }
 		}
@@ -72,12 +72,12 @@ namespace Dundas.Charting.WinControl
 			get { return new ChartGraphics(this.common, measureGraphics, Math.Max(this.chart.Width, 1), Math.Max(this.chart.Height, 1)); }
 		}
 
-		internal void a(CommandFiringArgs e)
+		internal void OnCommandFiring(CommandFiringArgs e)
 		{
 			this.chart.OnCommandFiring(e);
 		}
 
-		internal void a(CommandFiredArgs e)
+		internal void OnCommandFired(CommandFiredArgs e)
 		{
 			this.chart.OnCommandFired(e);
 		}

@@ -211,7 +211,7 @@ namespace Dundas.Charting.WinControl
         {
             get
             {
-                if (this.isReady && this.Chart != null && this.Chart.biy)
+                if (this.isReady && this.Chart != null && this.Chart.DesignMode)
                 {
                     CommandCollection newCommands = new CommandCollection(null);
                     newCommands.SetListOnly(true);
@@ -299,7 +299,7 @@ namespace Dundas.Charting.WinControl
         {
             get
             {
-                return this.Chart.biq;
+                return this.Chart.ServiceContainer;
             }
         }
 
@@ -443,7 +443,7 @@ namespace Dundas.Charting.WinControl
         {
             if (this.Chart != null)
             {
-                this.Chart.a(e);
+                this.Chart.OnCommandFiring(e);
             }
         }
 
@@ -454,7 +454,7 @@ namespace Dundas.Charting.WinControl
         {
             if (this.Chart != null)
             {
-                this.Chart.a(e);
+                this.Chart.OnCommandFired(e);
             }
         }
 
@@ -543,7 +543,7 @@ namespace Dundas.Charting.WinControl
             this.lastMouseArgs = e;
 
             // Context menu popup
-            if (e.Button == MouseButtons.Right && this.Chart.Annotations.fq == null)
+            if (e.Button == MouseButtons.Right && this.Chart.Annotations.placingAnnotation == null)
             {
                 // Revert mouse cursor        
                 if (this.pendingCommand != null)
@@ -593,7 +593,7 @@ namespace Dundas.Charting.WinControl
         internal void OverrideCursor(Cursor cursor)
         {
             this.cursorChanged = true;
-            this.storedCursor = this.Chart.bjh;
+            this.storedCursor = this.Chart.OriginalCursor;
             this.Chart.Cursor = cursor;
         }
 
@@ -645,7 +645,7 @@ namespace Dundas.Charting.WinControl
         /// </summary>
         internal bool CanUseCommands()
         {
-            return (!this.isReady || (this.Chart != null && this.Chart.biy));
+            return (!this.isReady || (this.Chart != null && this.Chart.DesignMode));
         }
 
         /// <summary>
@@ -653,7 +653,7 @@ namespace Dundas.Charting.WinControl
         /// </summary>
         internal bool CanEditCommands()
         {
-            return (!this.isReady || (this.Chart != null && this.Chart.b()));
+            return (!this.isReady || (this.Chart != null && this.Chart.IsDesignMode()));
         }
 
         /// <summary>
@@ -661,7 +661,7 @@ namespace Dundas.Charting.WinControl
         /// </summary>
         internal void InitializeCommands()
         {
-            if (!this.Chart.biy)
+            if (!this.Chart.DesignMode)
             {
                 foreach (Command command in this.commands)
                 {

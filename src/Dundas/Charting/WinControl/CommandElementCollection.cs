@@ -81,7 +81,7 @@ namespace Dundas.Charting.WinControl
 
 		internal bool IsDesignMode()
 		{
-			return this.chartPicture != null && this.chartPicture.b();
+			return this.chartPicture != null && this.chartPicture.IsDesignMode();
 		}
 
 		/// <summary>

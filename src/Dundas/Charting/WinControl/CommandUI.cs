@@ -38,7 +38,7 @@ namespace Dundas.Charting.WinControl {
 		}
 
 		internal void UpdateUIIfNeeded() {
-			if(!OwnerChart.Chart.b()) {
+			if(!OwnerChart.Chart.IsDesignMode()) {
 				UpdateUI(UpdateUIPart.Complete);
 			}
 		}
@@ -74,7 +74,7 @@ namespace Dundas.Charting.WinControl {
 				}
 				if(!GetCommand().GetCommandUIs().Contains(this)) {
 					GetCommand().GetCommandUIs().Add(this);
-					if(!OwnerChart.Chart.b()) {
+					if(!OwnerChart.Chart.IsDesignMode()) {
 						UpdateUI(UpdateUIPart.Complete);
 					}
 				}
