@@ -40,7 +40,7 @@ namespace Dundas.Charting.WinControl.Design
 		{
 			// Set IDesignerHost context in the Chart object
 			if(context != null && context.Instance != null && context.Instance is Chart)
-				Chart.controlCurrentContext = context;
+				Chart.designerContext = context;
 
 			return base.EditValue(context, provider, value);
 		}
