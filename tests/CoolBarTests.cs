@@ -54,6 +54,21 @@ namespace ChartControl.Tests
 			Assert.Equal(40, dock.Height);
 			dock.Size = new Size(200, 10);
 			Assert.Equal(new Size(200, 40), dock.Size);
+
+			// Items outside a bar size themselves and still paint.
+			CoolBarSeparator alone = new CoolBarSeparator();
+			CoolBarButton aloneButton = new CoolBarButton("Open", true, 0, true, CoolBarButtonStyle.Button);
+			alone.RecalcLayout();
+			aloneButton.RecalcLayout();
+			Assert.Equal(new Size(5, 16), alone.Control.Size);
+			using (Bitmap bitmap = new Bitmap(100, 30))
+			using (Graphics graphics = Graphics.FromImage(bitmap))
+			{
+				Raise(alone.Control, "OnPaint", new PaintEventArgs(graphics, alone.Control.ClientRectangle));
+				Assert.Equal(ControlPaint.Dark(alone.Control.BackColor).ToArgb(), bitmap.GetPixel(2, 8).ToArgb());
+				Raise(aloneButton.Control, "OnPaint", new PaintEventArgs(graphics, aloneButton.Control.ClientRectangle));
+				Assert.Equal(aloneButton.Control.BackColor.ToArgb(), bitmap.GetPixel(2, 8).ToArgb());
+			}
 		}
 
 		[Fact]

@@ -932,7 +932,7 @@ namespace ChartCommands
             fromMouseMove = false;
             Rectangle rect;
             rect = ClientRectangle;
-            if (!GetCoolBar().GetNeedsRedraw())
+            if (GetCoolBar() == null || !GetCoolBar().GetNeedsRedraw())
             {
                 using (System.Drawing.Brush forceFilledBrush = new SolidBrush(BackColor))
                 {

@@ -77,10 +77,10 @@ namespace ChartCommands
 		{
 			Rectangle rect = this.ClientRectangle;
 
-			// When the flag is false, the background is a plain BackColor fill; otherwise it is a
-			// vertical gradient from BackColor scaled by 1.3 at the top to BackColor scaled by 0.5
-			// at the bottom.
-			if (!this.coolBarItem.GetOwner().GetNeedsRedraw())
+			// Without an owning bar or when the flag is false, the background is a plain BackColor
+			// fill; otherwise it is a vertical gradient from BackColor scaled by 1.3 at the top to
+			// BackColor scaled by 0.5 at the bottom.
+			if (this.GetCoolBar() == null || !this.GetCoolBar().GetNeedsRedraw())
 			{
 				using (Brush b = new SolidBrush(this.BackColor))
 				{

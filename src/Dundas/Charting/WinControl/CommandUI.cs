@@ -38,7 +38,7 @@ namespace Dundas.Charting.WinControl {
 		}
 
 		internal void UpdateUIIfNeeded() {
-			if(!OwnerChart.Chart.IsDesignMode()) {
+			if(IsAttached()&&!OwnerChart.Chart.IsDesignMode()) {
 				UpdateUI(UpdateUIPart.Complete);
 			}
 		}
@@ -299,11 +299,13 @@ namespace Dundas.Charting.WinControl {
 				return(commandName);
 			}
 			set {
+				ChartUI owner=Owner;
+				Component component=Component;
 				Detach();
 				commandName=value;
 				boundCommand=null;
-				if(Owner!=null&&Owner.isReady) {
-					Attach(Owner,Component);
+				if(owner!=null&&owner.isReady) {
+					Attach(owner,component);
 				}
 			}
 		}
